@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Controller_Counting : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	/// <summary>
+	/// Sets the shared game state to 1, which is the state in which lap counters start timing.
+	/// </summary>
+	public void After_Counting () {
+		Controller_StaticValues.currentGameState = 1;
+	}
+}
