@@ -41,7 +41,7 @@ public class Controller_RaceManager : MonoBehaviour {
 	void Awake () {
 		speedoMeter_Label.text = "0 mps";
 		Controller_StaticValues.currentTimeTaken = 0f;
-		Controller_StaticValues.currentGameState = Controller_StaticValues.ARRANGED;
+		Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_COUNTING;
 		Controller_StaticValues.isgoingWrong = false;
 		Controller_StaticValues.currentSpeed = 0f;
 	}
@@ -75,13 +75,13 @@ public class Controller_RaceManager : MonoBehaviour {
 		// Display Money
 		moneyMeter_Label.text = Controller_StaticValues.currentMoney.ToString();
 		
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.RACING){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){
 			// The race clock only runs while racing, so time spent paused or on the countdown is
 			// not counted.
 			Controller_StaticValues.currentTimeTaken += Time.deltaTime;
 		}
 		
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.RACING){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){
 			if(Controller_StaticValues.isgoingWrong){
 				wrongDir.SetActive(true);
 			}
@@ -97,7 +97,7 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	void FixedUpdate(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.RACING){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){
 			// Bubble sort by score, highest first; strict less-than means tied cars keep their
 			// order.
 			for(int i = 0 ; i < carLapCounter.Length - 1; i++){
@@ -119,7 +119,7 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	public void Camera_Clicked(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.RACING){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){
 			currentCameraMode++;
 			// After 3 the view wraps back to the above-car view.
 			if(currentCameraMode > 3){
@@ -156,8 +156,8 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	public void Pause_Clicked(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.RACING){
-			Controller_StaticValues.currentGameState = Controller_StaticValues.PAUSED;			
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){
+			Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_PAUSE;			
 			// The state changes first, so a second press does nothing; all rival cars and the
 			// player car are paused together.
 			for(int i = 0 ; i < enemyCars.Length; i++){
@@ -170,13 +170,13 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	public void Replay_Clicked(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.PAUSED){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PAUSE){
 			NGUITools.SetActive(inGameMenu, true);
 			pauseMenu.animation.Play("PauseMenu_GoOut");
 			// The delay lets the menu's exit animation play before the scene reloads.
 			Invoke("LoadSameScene",0.2f);
 		}
-		else if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_COMPLETED){
+		else if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_FINISHED){
 			NGUITools.SetActive(inGameMenu, true);
 			gameCompleteMenu.animation.Play("PauseMenu_GoOut");
 			Invoke("LoadSameScene",0.2f);
@@ -184,9 +184,9 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	public void Resume_Clicked(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.PAUSED){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PAUSE){
 			
-			Controller_StaticValues.currentGameState = Controller_StaticValues.RACING;			
+			Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_PLAY;			
 			for(int i = 0 ; i < enemyCars.Length; i++){
 				enemyCars[i].MakeCarResume();
 			}	
@@ -198,18 +198,18 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	public void Menu_Clicked(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.PAUSED){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PAUSE){
 			pauseMenu.animation.Play("PauseMenu_GoOut");
 			Invoke("LoadMenuScene",0.2f);
 		}
-		else if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_COMPLETED){
+		else if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_FINISHED){
 			gameCompleteMenu.animation.Play("PauseMenu_GoOut");
 			Invoke("LoadMenuScene",0.2f);
 		}
 	}
 	
 	public void Ok_Clicked(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_COMPLETED){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_FINISHED){
 			gameCompleteMenu.animation.Play("PauseMenu_GoOut");
 			Invoke("LoadRestRoom",0.2f);
 		}
@@ -267,19 +267,19 @@ public class Controller_RaceManager : MonoBehaviour {
 	/// Runs once at the finish; the RACING check blocks repeat calls.
 	/// </summary>
 	public void SetGameComplete(){
-		if(Controller_StaticValues.currentGameState == Controller_StaticValues.RACING){
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){
 			Controller_StaticValues.currentPosition = playerCar_LapCounter.currentPosition;
 			// Rewards are split by finishing place: 1000 round money gives 1000 for 1st, 500 for
 			// 2nd, 333 for 3rd with integer division.
 			targetMoney = Controller_StaticValues.currentMoney + (Controller_StaticValues.currentRoundMoney / playerCar_LapCounter.currentPosition);
-			targetExp = Controller_StaticValues.currentExperience + (int)(Controller_StaticValues.currentRoundExp / playerCar_LapCounter.currentPosition);
+			targetExp = (int)Controller_StaticValues.currentExperience + (int)(Controller_StaticValues.currentRoundExp / playerCar_LapCounter.currentPosition);
 			
 			NGUITools.SetActive(inGameMenu, false);
 			gameCompleteMenu.animation.Play("PauseMenu_GoIn");
 			// The reward count-up starts after the menu has begun sliding in.
 			Invoke("StartAnim",0.2f);
 			// The state changes before the level records are saved, so later calls leave here.
-			Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_COMPLETED;
+			Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_FINISHED;
 			
 			
 			int stars = 0;

@@ -171,7 +171,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         speedCheckPoints_ChildCount = GameObject.Find("CheckPoint_Speed").transform.childCount;
 
         Controller_StaticValues.currentGameState = 3; //at the start of race;
-        Controller_LoadingScreen.a = 0f;
+        Controller_LoadingScreen.progress = 0f;
 
         // carInitialPositions[0] is the "Positions" parent itself, so the grid slots start at
         // index 1.
@@ -241,7 +241,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         }
         // Loading-screen progress steps through 70, then 90, then 100 as LoadCars, GetLapCounter
         // and Start finish.
-        Controller_LoadingScreen.a = 100f;
+        Controller_LoadingScreen.progress = 100f;
     }
 
     void LoadCars()
@@ -353,7 +353,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             Controller_StaticValues.allCars[i] = opponentCars_LapCounter[i].transform;
         }
-        Controller_LoadingScreen.a = 70f;
+        Controller_LoadingScreen.progress = 70f;
     }
 
     //called by this.Start()
@@ -373,7 +373,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     lapCounters_KOTH[i] = lapCounters[i];
                 }
         }
-        Controller_LoadingScreen.a = 90f;
+        Controller_LoadingScreen.progress = 90f;
     }
 
     /// <summary>

@@ -92,14 +92,14 @@ public class RivalCarAI : MonoBehaviour {
 	{
 		// This runs before the player check, so every car, including the player's, is held still
 		// once the game completes.
-		if (Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMECOMPLETES) {
+		if (Controller_StaticValues.currentGameState == (int)EnumGameStates.gameComplete) {
 			rigidbody.velocity = Vector3.zero;
 			rigidbody.angularVelocity = Vector3.zero;
 				}
 
 		if (isPlayerCar)
 						return;
-		if (Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMEISLIVE || Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMERACECOMPLETES ) {
+		if (Controller_StaticValues.currentGameState == (int)EnumGameStates.gamePlay || Controller_StaticValues.currentGameState == (int)EnumGameStates.gameRaceComplete ) {
 
 			// Planar speed combines the forward and sideways components, so sliding counts but
 			// vertical motion does not. For example, 10 forward and 5 sideways gives 11.18 m/s.
@@ -161,7 +161,7 @@ public class RivalCarAI : MonoBehaviour {
 	{
 		if (isPlayerCar)
 						return;
-		if (Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMEISLIVE || Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMERACECOMPLETES ) {
+		if (Controller_StaticValues.currentGameState == (int)EnumGameStates.gamePlay || Controller_StaticValues.currentGameState == (int)EnumGameStates.gameRaceComplete ) {
 			// The node is projected to the car's own height, so the distance is horizontal only.
 			Vector3 relativePosition = transform.InverseTransformPoint (Controller_PathPoints.node [targetNode].position.x, transform.position.y, Controller_PathPoints.node [targetNode].position.z);
 			if (relativePosition.magnitude < maxDistanceFromNode) {
@@ -181,7 +181,7 @@ public class RivalCarAI : MonoBehaviour {
 	{
 		if (isPlayerCar)
 						return;
-		if (Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMEISLIVE || Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMERACECOMPLETES ) {
+		if (Controller_StaticValues.currentGameState == (int)EnumGameStates.gamePlay || Controller_StaticValues.currentGameState == (int)EnumGameStates.gameRaceComplete ) {
 			// launch starts at 2 s. While it is positive, drive torque is halved and turn braking
 			// is held off.
 			launch-=Time.fixedDeltaTime;
@@ -198,7 +198,7 @@ public class RivalCarAI : MonoBehaviour {
 			else
 			GoBack();
 		
-						} else if (Controller_StaticValues.currentGameState == Controller_StaticValues.ENGAMESTATES.GAMERACECOMPLETES) {
+						} else if (Controller_StaticValues.currentGameState == (int)EnumGameStates.gameRaceComplete) {
 			motorWheel_1.brakeTorque=maxBrakeTorque;
 			motorWheel_2.brakeTorque=maxBrakeTorque;
 			motorWheel_1.motorTorque=0;

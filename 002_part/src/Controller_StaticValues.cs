@@ -17,6 +17,10 @@ public class Controller_StaticValues : MonoBehaviour {
 	public static int currentSelectedLevel   = 1;
 	public static int isSound                = 1;
 	public static int CameraPoint            = 1;
+	/// <summary>
+	/// The name of the class on show, which Controller_BlackBar copies into its label.
+	/// </summary>
+	public static string ckassName = string.Empty;
 
 	public const byte GAME_PLAY				 = 1;
 	public const byte GAME_PAUSE			 = 2;
