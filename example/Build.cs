@@ -39,6 +39,12 @@ public static class Build
 		return g;
 	}
 
+	/// <summary>Gives each panel a label naming it, as a blank stand-in for its text art.</summary>
+	public static void Placeholder(params GameObject[] panels)
+	{
+		foreach (GameObject g in panels) g.AddComponent<UILabel>().text = "(" + g.name + ")";
+	}
+
 	public static UILabel Label(string name, GameObject parent) { return Obj(name, parent).AddComponent<UILabel>(); }
 
 	public static BoxCollider Box(GameObject g, Vector3 size, bool trigger)

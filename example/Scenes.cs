@@ -55,6 +55,7 @@ public static class Scenes
 	{
 		temp splash = Obj("temp").AddComponent<temp>();
 		splash.PrivacyPolicyPromt = Obj("PrivacyPolicyPromt", null, false);
+		Placeholder(splash.PrivacyPolicyPromt);
 		Button("Accept", splash.PrivacyPolicyPromt, splash, "PrivacyPolicyAccept");
 	}
 
@@ -67,6 +68,7 @@ public static class Scenes
 		Under(main, main.mainMenu_2, "career_Button", "quickRace_Button", "leaderBoard_Button");
 		Button("WatchVideo", main.mainMenu_2, video, "onVideoAddCalling");
 		video.VideoAddCongoPrompt = Obj("VideoAddCongoPrompt");
+		Placeholder(video.VideoAddCongoPrompt);
 		Label("amount", video.VideoAddCongoPrompt);
 		Button("OK", video.VideoAddCongoPrompt, video, "videoOkyBtn");
 		GameObject reflection = Obj("Reflection");
@@ -104,6 +106,7 @@ public static class Scenes
 	{
 		Controller_Intro intro = Obj("Controller_Intro").AddComponent<Controller_Intro>();
 		Fill(intro);
+		Placeholder(intro.textBox, intro.message_1, intro.message_2, intro.message_3, intro.map);
 		intro.manager.AddComponent<Controller_ManagerSlidesIn_Anim>();
 		Clip(intro.manager, "ManagerIntro_GoIn", 1, 1f, "AnimComplete_SlideIn");
 		Button("Next_1", intro.next_1, intro, "Next_1_Clicked");
@@ -119,6 +122,7 @@ public static class Scenes
 		Button("LeftArrow", null, garage, "Clicked_LeftArrow");
 		Button("RightArrow", null, garage, "Clicked_RightArrow");
 		Fill(garage);
+		Placeholder(garage.locked, garage.prompt_buy);
 	}
 
 	static void Levels()
@@ -144,6 +148,7 @@ public static class Scenes
 	{
 		Controller_LevelIntro intro = Obj("Controller_LevelIntro").AddComponent<Controller_LevelIntro>();
 		Fill(intro);
+		Placeholder(intro.textBox, intro.message_1);
 		intro.manager.AddComponent<Controller_LevelIntro_ManagerSlidesIn_Anim>();
 		Clip(intro.manager, "ManagerLevelIntro_GoIn", 1, 1f, "AnimComplete_SlideIn");
 		Button("Button_1", intro.button_1, intro, "Clicked_Button_1");
@@ -180,7 +185,7 @@ public static class Scenes
 		}
 		GameObject positions = Obj("Positions");
 		for (int i = 0; i < 6; i++)
-			At("Position_" + (i + 1), positions, OnTrack(0, TrackRadius) + new Vector3(i % 2 == 0 ? -3 : 3, 0, -14 - 8 * (i / 2)));
+			At("Position_" + (i + 1), positions, OnTrack(0, TrackRadius) + new Vector3(i % 2 == 0 ? -3 : 3, 0, -15 - 8 * (i / 2)));
 
 		GameObject cameraObj = Obj("Main Camera");
 		cameraObj.tag = "MainCamera";
@@ -201,7 +206,8 @@ public static class Scenes
 		manager.camMain = camMain;
 		manager.aL = listener;
 		manager.gamePlayUI = Obj("GamePlayUI", ui);
-		Under(manager, manager.gamePlayUI, "currentLap", "totalLap", "currentTime_Mins", "currentTime_Sec", "currentPos", "currentPos_PostFix", "totalRacer", "currentSpeed", "lowerGUI", "accBrakeButton", "wrongWay", "averageSpeed_Prompt", "averageSpeed_Value", "eL_Elimination_Prompt", "eT_Elimination_Prompt");
+		Under(manager, manager.gamePlayUI, "currentLap", "totalLap", "currentTime_Mins", "currentTime_Sec", "currentPos", "currentPos_PostFix", "totalRacer", "currentSpeed", "lowerGUI");
+		Under(manager, ui, "accBrakeButton", "wrongWay", "averageSpeed_Prompt", "averageSpeed_Value", "eL_Elimination_Prompt", "eT_Elimination_Prompt");
 		manager.eL_Elimination_Prompt.gameObject.AddComponent<UILabel>();
 		manager.eT_Elimination_Prompt.gameObject.AddComponent<UILabel>();
 		manager.wrongWay.SetActive(false);

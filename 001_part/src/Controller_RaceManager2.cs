@@ -1139,12 +1139,12 @@ public class Controller_RaceManager2 : MonoBehaviour
         }
 
         // Slots still at -1 are filled with the previous slot's time plus a random 0.1–0.5 min, so
-        // the table reads in order. This relies on slot 0 already holding a time.
+        // the table reads in order. An empty slot 0 (no racer finished ahead) starts from 0.
         for (int i = 0; i < otherCarTime.Length; i++)
         {
             if (otherCarTime[i] == -1)
             {
-                otherCarTime[i] = (float)System.Math.Round(otherCarTime[i - 1] + UnityEngine.Random.Range(0.1f, 0.5f), 2);
+                otherCarTime[i] = (float)System.Math.Round((i > 0 ? otherCarTime[i - 1] : 0) + UnityEngine.Random.Range(0.1f, 0.5f), 2);
             }
         }
         NGUITools.SetActive(rankFormat, true);

@@ -51,7 +51,7 @@ namespace UnityEngine
 				bool engineType = t.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || (!engineType && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+					if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || (!engineType && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
 					f.SetValue(to, Map(f.GetValue(from), map));
 				}
 			}

@@ -133,6 +133,7 @@ namespace UnityEngine
 			}
 			if (transform.parent != null) transform.parent.children.Remove(transform);
 			StandIn.RemoveRoot(this);
+			StandIn.changed = true;
 		}
 	}
 
@@ -227,6 +228,7 @@ namespace UnityEngine
 			parentTransform = p;
 			if (p != null) p.children.Add(this);
 			else StandIn.AddRoot(gameObject);
+			StandIn.changed = true;
 			if (worldPositionStays) { position = pos; rotation = rot; }
 		}
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }

@@ -133,23 +133,29 @@ namespace UnityEngine
 			return amin.x <= bmax.x && amax.x >= bmin.x && amin.y <= bmax.y && amax.y >= bmin.y && amin.z <= bmax.z && amax.z >= bmin.z;
 		}
 
+		static List<BoxCollider> frameBoxes;
+		static int boxesFrame = -1;
+
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
 		{
+			if (boxesFrame != Time.frameCount)
+			{
+				frameBoxes = new List<BoxCollider>();
+				foreach (GameObject g in StandIn.SceneObjects()) frameBoxes.AddRange(g.GetComponents<BoxCollider>());
+				boxesFrame = Time.frameCount;
+			}
 			hitInfo = new RaycastHit();
 			Vector3 d = direction.normalized;
 			float best = maxDistance;
 			bool hit = false;
-			foreach (GameObject g in StandIn.SceneObjects())
+			foreach (BoxCollider b in frameBoxes)
 			{
-				if (!g.activeInHierarchy || (layerMask & (1 << g.layer)) == 0) continue;
-				foreach (BoxCollider b in g.GetComponents<BoxCollider>())
+				float dist; Vector3 normal;
+				if (b.destroyed || !b.enabled || (layerMask & (1 << b.gameObject.layer)) == 0 || !b.gameObject.activeInHierarchy) continue;
+				if (Slab(origin, d, b.Min, b.Max, out dist, out normal) && dist <= best)
 				{
-					float dist; Vector3 normal;
-					if (b.enabled && Slab(origin, d, b.Min, b.Max, out dist, out normal) && dist <= best)
-					{
-						best = dist; hit = true;
-						hitInfo = new RaycastHit { point = origin + d * dist, normal = normal, distance = dist, collider = b };
-					}
+					best = dist; hit = true;
+					hitInfo = new RaycastHit { point = origin + d * dist, normal = normal, distance = dist, collider = b };
 				}
 			}
 			return hit;

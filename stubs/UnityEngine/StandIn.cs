@@ -67,7 +67,7 @@ namespace UnityEngine
 		public static void RegisterAsset(string path, Object asset)
 		{
 			GameObject g = asset as GameObject;
-			if (g != null) { RemoveRoot(g); g.isAsset = true; }
+			if (g != null) { RemoveRoot(g); g.isAsset = true; changed = true; }
 			assets[path] = asset;
 		}
 		internal static Object LoadAsset(string path) { Object o; return assets.TryGetValue(path, out o) ? o : null; }
@@ -76,14 +76,19 @@ namespace UnityEngine
 		public static void Touch(TouchPhase phase, float x, float y) { touches.Add(new Touch { phase = phase, position = new Vector2(x, y) }); }
 		public static void Tap(float x, float y) { tap = new Vector2(x, y); }
 
-		internal static void AddRoot(GameObject g) { if (rootSet.Add(g)) roots.Add(g); }
-		internal static void RemoveRoot(GameObject g) { if (rootSet.Remove(g)) roots.Remove(g); }
+		internal static void AddRoot(GameObject g) { if (rootSet.Add(g)) roots.Add(g); changed = true; }
+		internal static void RemoveRoot(GameObject g) { if (rootSet.Remove(g)) roots.Remove(g); changed = true; }
 		internal static bool IsRoot(GameObject g) { return rootSet.Contains(g); }
+		internal static bool changed = true;
+		static List<GameObject> sceneObjects;
+		/// <summary>Every object of the scene, depth first; kept until the hierarchy changes.</summary>
 		public static List<GameObject> SceneObjects()
 		{
+			if (!changed) return sceneObjects;
 			List<GameObject> all = new List<GameObject>();
-			foreach (GameObject r in roots.ToArray()) if (!r.isAsset) all.AddRange(r.transform.Hierarchy());
-			return all;
+			foreach (GameObject r in roots) if (!r.isAsset) all.AddRange(r.transform.Hierarchy());
+			changed = false;
+			return sceneObjects = all;
 		}
 		static List<MonoBehaviour> Behaviours(bool enabledOnly)
 		{
@@ -117,8 +122,12 @@ namespace UnityEngine
 		public static void Step()
 		{
 			Time.frameCount++;
-			foreach (MonoBehaviour b in Behaviours(true))
-				if (!b.started && b.awoken && !b.destroyed) { b.started = true; Call(b, "Start", null, false); }
+			for (bool more = true; more; )
+			{
+				more = false;
+				foreach (MonoBehaviour b in Behaviours(true))
+					if (!b.started && b.awoken && !b.destroyed) { b.started = more = true; Call(b, "Start", null, false); }
+			}
 			Each("FixedUpdate");
 			Physics.Step(Time.fixedDeltaTime);
 			Time.time += Time.deltaTime;
