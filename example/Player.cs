@@ -41,6 +41,7 @@ public static class Player
 					int index;
 					if (int.TryParse(w[1], out index)) Application.LoadLevel(index); else Application.LoadLevel(w[1]);
 					StandIn.Step();
+					StandIn.Step();
 					break;
 				case "wait": StandIn.Wait(float.Parse(w[1], CultureInfo.InvariantCulture)); break;
 				case "click": output = Click(w[1]); break;

@@ -24,6 +24,7 @@ public static class Game
 		StandIn.Reset();
 		if (setup != null) setup();
 		Scenes.Start(scene);
+		StandIn.Step();
 	}
 
 	/// <summary>Loads Example_Track for a quick race of the given mode (one lap, engine value 120) and
@@ -44,7 +45,7 @@ public static class Game
 			Controller_StaticValues.Race_CCP_SpeedRequired = 1000;
 			if (setup != null) setup();
 		});
-		StandIn.Wait(5.1f);
+		StandIn.Wait(5.08f);
 		Player.Execute("send Controller_RaceManager2 SetGameUIActive");
 		return Get<Controller_RaceManager2>("Controller_RaceManager2");
 	}
