@@ -233,6 +233,26 @@ public class RaceTests
 		Assert.Equal(health, Game.Values.healthLevel_A[0]);
 	}
 
+	[Theory]
+	[InlineData(1, true)]
+	[InlineData(4, true)]
+	[InlineData(5, true)]
+	[InlineData(6, true)]
+	[InlineData(7, false)]
+	public void WhenTimeRunsOutInTheFinishingFrameOnlyEnduranceCountsTheFinish(int race, bool lost)
+	{
+		Game.Race(race, () =>
+		{
+			Controller_StaticValues.Race_CR_LapLimit = Controller_StaticValues.Race_TT_LapLimit = Controller_StaticValues.Race_CCP_LapLimit = 0;
+			Controller_StaticValues.Race_KOTH_LapLimit = Controller_StaticValues.Race_ENDU_LapLimit = 0;
+			Controller_StaticValues.Race_CR_TimeLimit = Controller_StaticValues.Race_CCP_TimeLimit = 0;
+			Controller_StaticValues.Race_TT_TimeLimit = Controller_StaticValues.Race_KOTH_TimeLimit = Controller_StaticValues.Race_ENDU_TimeLimit = 0;
+			Controller_StaticValues.Race_CCP_SpeedRequired = 0;
+		});
+		Assert.Equal(4, Controller_StaticValues.currentGameState);
+		Assert.Equal(lost, Game.Text("message") == "You Lose.");
+	}
+
 	[Fact]
 	public void TimeTrialTimeOutLosesAndEnduranceTimeOutRanksThePlayer()
 	{
