@@ -113,7 +113,7 @@ public static class Player
 			foreach (UISprite p in g.GetComponents<UISprite>()) s.AppendLine("sprite " + g.name + ": " + p.spriteName + " fill " + p.fillAmount.ToString("F2"));
 			foreach (UISlider p in g.GetComponents<UISlider>()) s.AppendLine("slider " + g.name + ": " + p.value.ToString("F2"));
 			foreach (UI2DSprite p in g.GetComponents<UI2DSprite>()) s.AppendLine("picture " + g.name + ": " + (p.sprite2D == null ? "none" : p.sprite2D.name));
-			foreach (Animation a in g.GetComponents<Animation>()) if (a.isPlaying || (a.played.Count > 0 && a.IsPlaying(a.played[a.played.Count - 1]))) s.AppendLine("playing " + g.name + ": " + a.played[a.played.Count - 1]);
+			foreach (Animation a in g.GetComponents<Animation>()) if (a.isPlaying) s.AppendLine("playing " + g.name + ": " + a.played[a.played.Count - 1]);
 			foreach (AudioSource a in g.GetComponents<AudioSource>()) if (a.isPlaying) s.AppendLine("music " + g.name + ": " + (a.clip == null ? "none" : a.clip.name) + (a.mute ? " (muted)" : ""));
 			if (g.GetComponent<ButtonTarget>() != null) s.AppendLine("button " + g.name);
 			if (g.GetComponent<RivalCarAI>() != null) s.AppendLine("car " + g.name + " at " + g.transform.position + ", lap " + g.GetComponent<Controller_LapCounter>().laps + ", position " + g.GetComponent<Controller_LapCounter>().currentPosition);

@@ -17,18 +17,20 @@ public class Controller_Sound_2 : MonoBehaviour {
 	}
 	
 	public void Play_MenuMusic () {
-		audio.clip = menuMusic;
-		audio.loop = true;
-		audio.Play ();
+		PlayMusic (menuMusic);
 	}
 	
 	public void Play_InGameMusic () {
-		audio.clip = inGameMusic;
-		audio.loop = true;
-		audio.Play ();
+		PlayMusic (inGameMusic);
 	}
 	
 	public void Stop_MenuMusic () {
 		audio.Stop ();
+	}
+	
+	void PlayMusic (AudioClip music) {
+		audio.clip = music;
+		audio.loop = true;
+		audio.Play ();
 	}
 }

@@ -75,7 +75,11 @@ namespace UnityEngine
 	{
 		public float length = 1;
 		public readonly List<AnimationEvent> events = new List<AnimationEvent>();
-		public void AddEvent(AnimationEvent e) { events.Add(e); }
+		public void AddEvent(AnimationEvent e)
+		{
+			events.Add(e);
+			events.Sort((a, b) => a.time.CompareTo(b.time));
+		}
 	}
 
 	/// <summary>Plays clips by name and sends each event's message to its GameObject at its time.</summary>
@@ -106,8 +110,7 @@ namespace UnityEngine
 		{
 			AnimationClip clip = current == null ? null : GetClip(current);
 			if (clip == null) return;
-			List<AnimationEvent> events = new List<AnimationEvent>(clip.events);
-			events.Sort((a, b) => a.time.CompareTo(b.time));
+			List<AnimationEvent> events = clip.events;
 			string playing = current;
 			while (current == playing && nextEvent < events.Count && startedAt + events[nextEvent].time <= Time.time + 1e-4f)
 				gameObject.SendMessage(events[nextEvent++].functionName);

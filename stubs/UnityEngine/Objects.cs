@@ -133,7 +133,6 @@ namespace UnityEngine
 			}
 			if (transform.parent != null) transform.parent.children.Remove(transform);
 			StandIn.RemoveRoot(this);
-			StandIn.changed = true;
 		}
 	}
 

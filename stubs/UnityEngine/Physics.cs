@@ -62,17 +62,12 @@ namespace UnityEngine
 
 		internal static void Step(float dt)
 		{
-			List<GameObject> scene = StandIn.SceneObjects();
 			List<Rigidbody> bodies = new List<Rigidbody>();
-			List<BoxCollider> boxes = new List<BoxCollider>();
-			foreach (GameObject g in scene)
-			{
-				if (!g.activeInHierarchy) continue;
-				bodies.AddRange(g.GetComponents<Rigidbody>());
-				foreach (BoxCollider b in g.GetComponents<BoxCollider>()) if (b.enabled) boxes.Add(b);
-			}
+			foreach (GameObject g in StandIn.SceneObjects())
+				if (g.activeInHierarchy) bodies.AddRange(g.GetComponents<Rigidbody>());
 			foreach (Rigidbody body in bodies) if (!body.isKinematic) Move(body, dt);
 
+			List<BoxCollider> boxes = LiveBoxes();
 			HashSet<Tuple<Collider, Collider>> now = new HashSet<Tuple<Collider, Collider>>();
 			foreach (BoxCollider trigger in boxes)
 			{
@@ -136,7 +131,8 @@ namespace UnityEngine
 		static List<BoxCollider> frameBoxes;
 		static int boxesFrame = -1;
 
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		/// <summary>The enabled box colliders of active objects; the scene's list is gathered once a frame.</summary>
+		static List<BoxCollider> LiveBoxes()
 		{
 			if (boxesFrame != Time.frameCount)
 			{
@@ -144,14 +140,19 @@ namespace UnityEngine
 				foreach (GameObject g in StandIn.SceneObjects()) frameBoxes.AddRange(g.GetComponents<BoxCollider>());
 				boxesFrame = Time.frameCount;
 			}
+			return frameBoxes.FindAll(b => !b.destroyed && b.enabled && b.gameObject.activeInHierarchy);
+		}
+
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
+		{
 			hitInfo = new RaycastHit();
 			Vector3 d = direction.normalized;
 			float best = maxDistance;
 			bool hit = false;
-			foreach (BoxCollider b in frameBoxes)
+			foreach (BoxCollider b in LiveBoxes())
 			{
 				float dist; Vector3 normal;
-				if (b.destroyed || !b.enabled || (layerMask & (1 << b.gameObject.layer)) == 0 || !b.gameObject.activeInHierarchy) continue;
+				if ((layerMask & (1 << b.gameObject.layer)) == 0) continue;
 				if (Slab(origin, d, b.Min, b.Max, out dist, out normal) && dist <= best)
 				{
 					best = dist; hit = true;

@@ -67,7 +67,7 @@ namespace UnityEngine
 		public static void RegisterAsset(string path, Object asset)
 		{
 			GameObject g = asset as GameObject;
-			if (g != null) { RemoveRoot(g); g.isAsset = true; changed = true; }
+			if (g != null) { RemoveRoot(g); g.isAsset = true; }
 			assets[path] = asset;
 		}
 		internal static Object LoadAsset(string path) { Object o; return assets.TryGetValue(path, out o) ? o : null; }
