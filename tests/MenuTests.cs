@@ -211,6 +211,9 @@ public class MenuTests
 		Assert.Equal("Scene_ManagerIntro", Application.loadedLevelName);
 		Game.Run("wait 0.2");
 		Assert.Equal("Scene_Garage", Application.loadedLevelName);
+		Assert.Equal(1, PlayerPrefs.GetInt("isFirst"));
+		Game.Run("load Scene_MainMenu", "click Career", "wait 0.7");
+		Assert.Equal("Scene_Garage", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -231,6 +234,7 @@ public class MenuTests
 		Assert.Equal("11000", Game.Text("label_CarValue"));
 		Game.Run("click Buy");
 		Assert.Equal(500, Controller_StaticValues.currentMoney);
+		Assert.Equal(500, PlayerPrefs.GetInt("currentMoney"));
 		Assert.True(Active("Go"));
 		Assert.Equal(new[] { 1, 1, 0, 0, 0 }, PlayerPrefsX.GetIntArray("totalCarUnlocked"));
 		Game.Run("load Scene_Garage", "click RightArrow");

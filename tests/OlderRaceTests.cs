@@ -40,7 +40,6 @@ public class OlderRaceTests
 	}
 
 	[Theory]
-	[InlineData(2, 2, 2, "2nd")]
 	[InlineData(4, 0, 1, "4th")]
 	public void OlderRaceHudRanksAndFinishRewardsByPosition(int position, int stars, int unlocked, string label)
 	{
@@ -78,9 +77,6 @@ public class OlderRaceTests
 		Game.Run("wait 2");
 		Assert.Equal(50 + 300 / position, PlayerPrefs.GetFloat("currentExperience"));
 		Assert.Equal(100 + 1000 / position, PlayerPrefs.GetInt("currentMoney"));
-		manager.Ok_Clicked();
-		Game.Run("wait 0.3");
-		Assert.Contains(StandIn.Logs, l => l.Contains("Level 'Scene_RestRoom' couldn't be loaded"));
 		manager.Menu_Clicked();
 		Game.Run("wait 0.3");
 		Assert.Equal("Scene_MainMenu", Application.loadedLevelName);

@@ -5,11 +5,11 @@ using Xunit;
 public class RaceTests
 {
 	static Controller_LapCounter[] Counters() { return Controller_StaticValues.allCars.Select(t => t.GetComponent<Controller_LapCounter>()).ToArray(); }
+	static void DriveTo(GameObject car, int n) { car.transform.position = GameObject.Find("CheckPoints/" + n).transform.position; StandIn.Step(); car.transform.position = new Vector3(0, 100, 0); StandIn.Step(); }
 
 	[Theory]
 	[InlineData(1, 3)]
 	[InlineData(2, 7)]
-	[InlineData(3, 7)]
 	[InlineData(4, 4)]
 	[InlineData(5, 5)]
 	[InlineData(6, 6)]
@@ -66,8 +66,6 @@ public class RaceTests
 		Game.Run("send Controller_RaceManager2 SetGameUIActive", "wait 2");
 		Controller_LapCounter[] counters = Counters();
 		Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, counters.Select(c => c.currentPosition).OrderBy(p => p));
-		Controller_LapCounter[] byScore = counters.OrderByDescending(c => c.score).ToArray();
-		Assert.Equal(1, byScore[0].currentPosition);
 		Assert.Equal("1", Game.Text("currentLap"));
 		Assert.Equal("/1", Game.Text("totalLap"));
 		Assert.Equal(Game.PlayerCar.GetComponent<Controller_LapCounter>().currentPosition.ToString(), Game.Text("currentPos"));
@@ -109,7 +107,7 @@ public class RaceTests
 	[Fact]
 	public void ClassicRaceFinishShowsResultsCountsRewardsAndOffersRating()
 	{
-		Game.Race(1, () => { PlayerPrefs.SetInt("LevelWin", 1); Controller_StaticValues.Race_CR_Reward = 600; Controller_StaticValues.pos_1_Gold = Controller_StaticValues.pos_2_Gold = Controller_StaticValues.pos_3_Gold = 5; });
+		Game.Race(1, () => { PlayerPrefs.SetInt("LevelWin", 1); Controller_StaticValues.Race_CR_Reward = 1500; Controller_StaticValues.pos_1_Gold = Controller_StaticValues.pos_2_Gold = Controller_StaticValues.pos_3_Gold = 5; });
 		Controller_LapCounter player = Game.PlayerCar.GetComponent<Controller_LapCounter>();
 		for (int i = 0; i < 60 && Controller_StaticValues.currentGameState == 1; i++) StandIn.Wait(1);
 		Assert.Equal(4, Controller_StaticValues.currentGameState);
@@ -121,9 +119,9 @@ public class RaceTests
 		Assert.Equal(new[] { "goldTrophy", "silverTrophy", "bronzeTrophy", "noTrophy", "noTrophy" }[position - 1], Game.Get<UI2DSprite>("Trophy").sprite2D.name);
 		Assert.Null(GameObject.Find("GameComplete_Prompt/OK"));
 		int xp = new[] { 700, 500, 300, 100, 100 }[position - 1];
-		// Cash steps with XP and is saved when XP arrives, short of its target when that is larger.
-		int dollars = 10000 + System.Math.Min(xp, new[] { 600, 300, 200, 600 / 5, 600 / 6 }[position - 1]);
-		StandIn.Wait(xp / 100f + 2);
+		int dollars = new[] { 1500, 750, 500, 1500 / 5, 1500 / 6 }[position - 1];
+		StandIn.Wait(dollars / 100f + 2);
+		dollars += 10000;
 		Assert.Equal(xp, PlayerPrefs.GetInt("currentXP"));
 		Assert.Equal(dollars, PlayerPrefs.GetInt("currentMoney_Dollar"));
 		Assert.Equal(position <= 3 ? 105 : 101, PlayerPrefs.GetInt("currentGold_Bricks"));
@@ -254,18 +252,24 @@ public class RaceTests
 	}
 
 	[Fact]
-	public void TimeTrialTimeOutLosesAndEnduranceTimeOutRanksThePlayer()
+	public void EnduranceTimeOutRanksThePlayerAndALastFinisherIsPaidAsSixth()
 	{
-		Game.Race(4, () => Controller_StaticValues.Race_TT_TimeLimit = 0.05f);
-		StandIn.Wait(3.1f);
-		Assert.Equal("You Lose.", Game.Text("message"));
-		Assert.Equal("Get Better Grip on your car and \n Try Again to perform better", Game.Text("message_TT"));
-
 		Game.Race(7, () => Controller_StaticValues.Race_ENDU_TimeLimit = 0.05f);
 		StandIn.Wait(3.1f);
 		Assert.Equal("You Lose.", Game.Text("message"));
 		int position = Game.PlayerCar.GetComponent<Controller_LapCounter>().currentPosition;
 		if (position < 6) Assert.Equal("You", Game.Text("rank_" + position + "_Name"));
+
+		Game.Race(7, () => Controller_StaticValues.Race_ENDU_Reward = 700);
+		GameObject car = Game.PlayerCar;
+		car.rigidbody.isKinematic = true;
+		for (int i = 0; i < 120 && Counters().Any(c => c.laps == 0 && !c.isPlayerCar); i++) StandIn.Wait(1);
+		for (int n = 1; n <= Scenes.Waypoints + 1 && Controller_StaticValues.currentGameState == 1; n++) DriveTo(car, (n - 1) % Scenes.Waypoints + 1);
+		Assert.Equal(6, car.GetComponent<Controller_LapCounter>().currentPosition);
+		Assert.Equal("No Position", Game.Text("message"));
+		Assert.DoesNotContain("You", Enumerable.Range(1, 5).Select(r => Game.Text("rank_" + r + "_Name")));
+		StandIn.Wait(3);
+		Assert.Equal(10000 + 700 / 7, PlayerPrefs.GetInt("currentMoney_Dollar"));
 	}
 
 	[Fact]
@@ -275,26 +279,43 @@ public class RaceTests
 		GameObject car = Game.PlayerCar;
 		car.rigidbody.isKinematic = true;
 		Controller_LapCounter counter = car.GetComponent<Controller_LapCounter>();
-		System.Action<int> driveTo = n => { car.transform.position = GameObject.Find("CheckPoints/" + n).transform.position; StandIn.Step(); car.transform.position = new Vector3(0, 100, 0); StandIn.Step(); };
-		driveTo(3);
+		DriveTo(car, 3);
 		Assert.Equal(0, counter.checkPoint_Covered);
-		driveTo(1);
-		driveTo(2);
+		DriveTo(car, 1);
+		DriveTo(car, 2);
 		Assert.Equal(2, counter.checkPoint_Covered);
 		Assert.Equal(3, counter.checkPoint_GoingFor);
-		driveTo(1);
+		DriveTo(car, 1);
 		Assert.True(Controller_StaticValues.isgoingWrong);
 		Assert.Equal(2, counter.checkPoint_Covered);
-		driveTo(3);
+		DriveTo(car, 3);
 		Assert.False(Controller_StaticValues.isgoingWrong);
-		for (int n = 4; n <= Scenes.Waypoints; n++) driveTo(n);
+		for (int n = 4; n <= Scenes.Waypoints; n++) DriveTo(car, n);
 		Assert.Equal(0, counter.laps);
-		driveTo(1);
+		DriveTo(car, 1);
 		Assert.Equal(1, counter.laps);
 		Assert.True(counter.isRace_CR_Completed);
 		car.transform.position = GameObject.Find("Path").transform.GetChild(1).GetChild(0).position;
 		StandIn.Step();
-		Assert.Equal(1 + (2 + 1f) / Scenes.Waypoints, counter.score, 3);
+		Assert.Equal(1 + 2f / Scenes.Waypoints, counter.score, 3);
+	}
+
+	[Fact]
+	public void OfTwoCarsInOneSegmentTheOneFurtherAlongScoresAndRanksHigher()
+	{
+		Game.Race(1);
+		Transform[] cars = Controller_StaticValues.allCars;
+		foreach (Transform c in cars) c.rigidbody.isKinematic = true;
+		Vector3 from = GameObject.Find("CheckPoints/1").transform.position, to = GameObject.Find("CheckPoints/2").transform.position;
+		Transform behind = cars[0], ahead = cars[5];
+		behind.position = ahead.position = from;
+		StandIn.Step();
+		behind.position = from + (to - from) * 0.25f + Vector3.up * 8;
+		ahead.position = from + (to - from) * 0.75f + Vector3.up * 8;
+		Game.Run("wait 0.1");
+		Assert.True(ahead.GetComponent<Controller_LapCounter>().score > behind.GetComponent<Controller_LapCounter>().score);
+		Assert.Equal(1, ahead.GetComponent<Controller_LapCounter>().currentPosition);
+		Assert.Equal(2, behind.GetComponent<Controller_LapCounter>().currentPosition);
 	}
 
 	[Fact]

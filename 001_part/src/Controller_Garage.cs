@@ -176,6 +176,7 @@ public class Controller_Garage : MonoBehaviour {
 			// Saved immediately so the purchase persists even if the scene is left before the
 			// garage saves again.
 			PlayerPrefsX.SetIntArray ("totalCarUnlocked" , totalCarUnlocked);
+			GameObject.Find ("Controller_StaticValues").GetComponent<Controller_StaticValues>().CurrentMoney_SetPrefab ();
 			ShowCar ();
 		}
 		else {

@@ -135,6 +135,8 @@ public class Controller_Intro : MonoBehaviour {
 		GameObject.Find ("Controller_Sound").GetComponent<Controller_Sound>().Sound_ButtonClick();
 		Next_3_SetDeactive ();
 		Message_3_SetDeactive ();
+		Controller_StaticValues.isFirst = 1;
+		GameObject.Find ("Controller_StaticValues").GetComponent<Controller_StaticValues>().IsFirst_SetPrefab ();
 		// Screen goes opaque first, and the scene changes only after the wait below.
 		Controller_Fading.BeginFade (1); // Call the BeginFade function and pass a direction of 1 for fading out.
 		StartCoroutine ("Load_Garage");

@@ -141,9 +141,9 @@ public class Controller_LapCounter : MonoBehaviour {
 			distance_From = 1;
 		
 		float x = checkPoint_Covered;
-		// With 10 checkpoints, having passed 3 and with 0.4 remaining, y = (3 + 0.4) / 10 = 0.34
-		// and the score after 2 laps is 2.34.
-		float y = Mathf.Clamp01 ((x + distance_From)/ Controller_StaticValues.current_TotalCheckPoint);
+		// With 10 checkpoints, having passed 3 and with 0.4 remaining, y = (3 + 0.6) / 10 = 0.36
+		// and the score after 2 laps is 2.36.
+		float y = Mathf.Clamp01 ((x + 1 - distance_From)/ Controller_StaticValues.current_TotalCheckPoint);
 		score = (float) laps + y;	
 		
 		if (laps >= Controller_StaticValues.currentRoundLaps && canCheck_Laplimit) {

@@ -924,7 +924,7 @@ public class Controller_RaceManager2 : MonoBehaviour
     /// <summary>
     /// Shared end-of-race sequence, here for CCP: mute, hide the HUD, show the results panel,
     /// grade, save the best stars, wear down health, then count the rewards up. The OK button stays
-    /// hidden until AnimateStats reaches the XP target.
+    /// hidden until AnimateStats reaches the XP, dollar and gold targets.
     /// </summary>
     void Set_RaceCCP_GameComplete()
     {
@@ -1549,6 +1549,10 @@ public class Controller_RaceManager2 : MonoBehaviour
                 playerCarResId = i + 1;
             }
         }
+        if (playerCarResId == -1)
+        {
+            playerCarResId = lapCounters.Length;
+        }
 
         if (playerCarResId > 0 && playerCarResId < 6)
         {
@@ -2039,7 +2043,7 @@ public class Controller_RaceManager2 : MonoBehaviour
     /// </summary>
     public void AnimateStats()
     {
-        if (Controller_StaticValues.currentXP == targetXp)
+        if (Controller_StaticValues.currentXP == targetXp && Controller_StaticValues.currentMoney_Dollar == targetReward && Controller_StaticValues.currentGold_Bricks == targetGold)
         {
             CancelInvoke("AnimateStats");
             PlayerPrefs.SetInt("currentXP", Controller_StaticValues.currentXP);
