@@ -5,12 +5,7 @@ public class AdEngine
 	public static AdEngine _instance = new AdEngine();
 	public bool startappReward;
 	public bool bannerShown = true;
-	public int videosPlayed;
 
 	public void Hide_Ads() { bannerShown = false; }
-	public void videoAd()
-	{
-		videosPlayed++;
-		startappReward = true;
-	}
+	public void videoAd() { startappReward = true; }
 }

@@ -11,10 +11,7 @@ namespace UnityEngine
 	{
 		internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
 		{
-			Component comp = original as Component;
-			GameObject source = comp != null ? comp.gameObject : original as GameObject;
-			if (source == null) return original == null ? null : (Object)Activator.CreateInstance(original.GetType(), true);
-
+			GameObject source = (GameObject)original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject copy = CopyObject(source, null, map);
 			foreach (KeyValuePair<Object, Object> kv in new List<KeyValuePair<Object, Object>>(map))
@@ -23,7 +20,7 @@ namespace UnityEngine
 			copy.transform.localPosition = position ?? source.transform.localPosition;
 			copy.transform.localRotation = rotation ?? source.transform.localRotation;
 			StandIn.AwakeAll(copy);
-			return comp != null ? map[comp] : copy;
+			return copy;
 		}
 
 		static GameObject CopyObject(GameObject source, Transform parent, Dictionary<Object, Object> map)
@@ -51,7 +48,7 @@ namespace UnityEngine
 				bool engineType = t.Assembly == typeof(Object).Assembly;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || (!engineType && !f.IsPublic && f.GetCustomAttribute<SerializeField>() == null)) continue;
+					if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || (!engineType && !f.IsPublic)) continue;
 					f.SetValue(to, Map(f.GetValue(from), map));
 				}
 			}

@@ -23,7 +23,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		Material[] mats = new Material[0];
 		/// <summary>A copy of the array; assigning replaces it.</summary>
 		public Material[] materials { get { return (Material[])mats.Clone(); } set { mats = (Material[])value.Clone(); } }
@@ -56,7 +55,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public bool mute;
-		public float volume = 1;
 		public bool isPlaying { get; private set; }
 		/// <summary>The clips played once, latest last, for the host to show.</summary>
 		public readonly List<string> oneShots = new List<string>();
@@ -124,6 +122,9 @@ namespace UnityEngine
 		public static int depth;
 		public static GUISkin skin;
 		internal static readonly Stack<Vector2> groups = new Stack<Vector2>();
+
+		/// <summary>The fresh state each behaviour's OnGUI begins with.</summary>
+		internal static void Reset() { color = Color.white; depth = 0; skin = null; groups.Clear(); }
 
 		static Rect Screen(Rect r)
 		{

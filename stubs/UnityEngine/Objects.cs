@@ -50,7 +50,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -63,11 +62,7 @@ namespace UnityEngine
 		public Transform transform { get { return (Transform)components[0]; } }
 		public GameObject gameObject { get { return this; } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
-		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool inScene { get { return !destroyed && StandIn.IsRoot(transform.root.gameObject); } }
@@ -148,12 +143,9 @@ namespace UnityEngine
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-		public Camera camera { get { return GetComponent<Camera>(); } }
 		public T GetComponent<T>() where T : class { return owner.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return owner.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
 	}
 
 	public class Behaviour : Component
@@ -186,7 +178,6 @@ namespace UnityEngine
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new Invocation { method = methodName, due = Time.time + time, repeat = repeatRate }); }
 		public void CancelInvoke() { invokes.Clear(); }
 		public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
-		public bool IsInvoking(string methodName) { return invokes.Exists(i => i.method == methodName); }
 
 		public Coroutine StartCoroutine(string methodName)
 		{
@@ -194,8 +185,6 @@ namespace UnityEngine
 			return e == null ? null : Begin(e, methodName);
 		}
 		public Coroutine StartCoroutine(IEnumerator routine) { return Begin(routine, null); }
-		public void StopCoroutine(string methodName) { coroutines.RemoveAll(c => c.methodName == methodName); }
-		public void StopAllCoroutines() { coroutines.Clear(); }
 		Coroutine Begin(IEnumerator routine, string methodName)
 		{
 			Coroutine c = new Coroutine { routine = routine, methodName = methodName };
@@ -203,10 +192,9 @@ namespace UnityEngine
 			StandIn.Advance(this, c);
 			return c;
 		}
-		public static void print(object message) { Debug.Log(message); }
 	}
 
-	public sealed class Transform : Component, IEnumerable
+	public sealed class Transform : Component
 	{
 		[NonSerialized] internal Transform parentTransform;
 		[NonSerialized] internal List<Transform> children = new List<Transform>();
@@ -245,7 +233,6 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 		internal IEnumerable<GameObject> Hierarchy()
 		{
 			yield return gameObject;
@@ -275,7 +262,5 @@ namespace UnityEngine
 		public Vector3 InverseTransformPoint(Vector3 p) { return Quaternion.Inverse(rotation) * (p - position); }
 		public Vector3 InverseTransformPoint(float x, float y, float z) { return InverseTransformPoint(new Vector3(x, y, z)); }
 		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 TransformPoint(Vector3 p) { return rotation * p + position; }
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 	}
 }

@@ -1,6 +1,6 @@
-// Stand-in for the Unity engine's physics, kept plain: rigid bodies move by their velocity, wheel
-// colliders drive their body as a simple car, axis-aligned box triggers send OnTriggerEnter once per
-// entry, and rays test enabled box colliders of the layers in a mask. Written for this stand-in.
+// Stand-in for the Unity engine's physics, kept plain: wheel colliders drive their rigid body as a
+// simple car, axis-aligned box triggers send OnTriggerEnter once per entry, and rays test enabled box
+// colliders of the layers in a mask. Written for this stand-in.
 using System;
 using System.Collections.Generic;
 
@@ -26,13 +26,12 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>An axis-aligned box in world space around the object's position plus center.</summary>
+	/// <summary>An axis-aligned box in world space around the object's position.</summary>
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = Vector3.one;
-		internal Vector3 Min { get { return transform.position + center - size / 2; } }
-		internal Vector3 Max { get { return transform.position + center + size / 2; } }
+		internal Vector3 Min { get { return transform.position - size / 2; } }
+		internal Vector3 Max { get { return transform.position + size / 2; } }
 	}
 
 	/// <summary>A plain car model for its body: motor torque pushes along the body's forward axis, brake
@@ -50,9 +49,6 @@ namespace UnityEngine
 	{
 		public Vector3 point;
 		public Vector3 normal;
-		public float distance;
-		public Collider collider;
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public static class Physics
@@ -92,12 +88,6 @@ namespace UnityEngine
 		{
 			Transform t = body.transform;
 			WheelCollider[] wheels = body.GetComponentsInChildren<WheelCollider>();
-			if (wheels.Length == 0)
-			{
-				t.position += body.velocity * dt;
-				t.rotation = Quaternion.Euler(body.angularVelocity * (dt * Mathf.Rad2Deg)) * t.rotation;
-				return;
-			}
 			float speed = Vector3.Dot(body.velocity, t.forward), motor = 0, brake = 0, steer = 0;
 			int steering = 0;
 			foreach (WheelCollider w in wheels)
@@ -156,7 +146,7 @@ namespace UnityEngine
 				if (Slab(origin, d, b.Min, b.Max, out dist, out normal) && dist <= best)
 				{
 					best = dist; hit = true;
-					hitInfo = new RaycastHit { point = origin + d * dist, normal = normal, distance = dist, collider = b };
+					hitInfo = new RaycastHit { point = origin + d * dist, normal = normal };
 				}
 			}
 			return hit;

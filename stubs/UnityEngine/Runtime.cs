@@ -16,7 +16,7 @@ namespace UnityEngine
 		public static int frameCount { get; internal set; }
 	}
 
-	public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
+	public static class SleepTimeout { public const int NeverSleep = -1; }
 
 	public static class Screen
 	{
@@ -50,13 +50,12 @@ namespace UnityEngine
 		public static Object Load(string path) { return StandIn.LoadAsset(path); }
 	}
 
-	public enum KeyCode { None, Escape, Space, Return, Backspace, LeftArrow, RightArrow, UpArrow, DownArrow }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum KeyCode { Escape }
+	public enum TouchPhase { Began, Ended }
 	public struct Touch
 	{
 		public TouchPhase phase;
 		public Vector2 position;
-		public int fingerId;
 	}
 
 	public static class Input
@@ -105,8 +104,6 @@ namespace UnityEngine
 			File.WriteAllLines(file, lines);
 		}
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); Save(); }
-		public static void DeleteAll() { values.Clear(); Save(); }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
 		public static void SetString(string key, string value) { Set(key, value); }
@@ -118,7 +115,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { StandIn.Logs.Add(Convert.ToString(message, CultureInfo.InvariantCulture)); }
-		public static void LogWarning(object message) { StandIn.Logs.Add("Warning: " + message); }
 		public static void LogError(object message) { StandIn.Logs.Add("Error: " + message); }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 	}
@@ -149,7 +145,4 @@ namespace UnityEngine
 	{
 		public AndroidJavaClass(string className) : base(className) { }
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
 }

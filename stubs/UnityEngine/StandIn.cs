@@ -46,7 +46,6 @@ namespace UnityEngine
 			Time.time = 0; Time.frameCount = 0;
 			Application.loadedLevel = -1; Application.loadedLevelName = string.Empty;
 			Screen.width = 800; Screen.height = 480;
-			GUI.color = Color.white; GUI.depth = 0; GUI.skin = null;
 			PlayerPrefs.Clear(null);
 			Random.rng = new System.Random(1);
 			Physics.overlaps.Clear();
@@ -138,17 +137,21 @@ namespace UnityEngine
 					foreach (Animation a in g.GetComponents<Animation>()) a.Tick();
 			Each("LateUpdate");
 			drawing = new List<Draw>();
-			GUI.groups.Clear();
-			Each("OnGUI");
+			Each("OnGUI", GUI.Reset);
 			Draws = drawing;
 			keys.Clear(); touches.Clear(); tap = null;
 			if (pendingLoad >= 0) { int level = pendingLoad; pendingLoad = -1; Load(level); }
 		}
 
-		static void Each(string message)
+		/// <summary>Sends the message to each live behaviour, running <paramref name="before"/> ahead of each call.</summary>
+		static void Each(string message, Action before = null)
 		{
 			foreach (MonoBehaviour b in Behaviours(true))
-				if (!b.destroyed && b.started && b.gameObject.activeInHierarchy) Call(b, message, null, false);
+				if (!b.destroyed && b.started && b.gameObject.activeInHierarchy)
+				{
+					if (before != null) before();
+					Call(b, message, null, false);
+				}
 		}
 
 		static void RunInvokes(MonoBehaviour b)
