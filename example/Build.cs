@@ -11,6 +11,13 @@ public class ButtonTarget : MonoBehaviour
 	public string message;
 }
 
+/// <summary>What the exit menu's prompt clips leave as the editor's curves do: shown at scale 1, hidden at 0.</summary>
+public class PromptScale : MonoBehaviour
+{
+	void Grown() { transform.localScale = Vector3.one; }
+	void Shrunk() { transform.localScale = Vector3.zero; }
+}
+
 public static class Build
 {
 	public static GameObject Obj(string name, GameObject parent = null, bool active = true)

@@ -116,9 +116,22 @@ public static class Player
 			foreach (Animation a in g.GetComponents<Animation>()) if (a.isPlaying) s.AppendLine("playing " + g.name + ": " + a.played[a.played.Count - 1]);
 			foreach (AudioSource a in g.GetComponents<AudioSource>()) if (a.isPlaying) s.AppendLine("music " + g.name + ": " + (a.clip == null ? "none" : a.clip.name) + (a.mute ? " (muted)" : ""));
 			if (g.GetComponent<ButtonTarget>() != null) s.AppendLine("button " + g.name);
-			if (g.GetComponent<RivalCarAI>() != null) s.AppendLine("car " + g.name + " at " + g.transform.position + ", lap " + g.GetComponent<Controller_LapCounter>().laps + ", position " + g.GetComponent<Controller_LapCounter>().currentPosition);
+			foreach (AudioSource a in g.GetComponents<AudioSource>()) if (a.oneShots.Count > 0) { s.AppendLine("sounds " + g.name + ": " + string.Join(", ", a.oneShots)); a.oneShots.Clear(); }
+			if (g.GetComponent<Controller_CameraSmoothFollow>() != null) s.AppendLine("camera " + g.name + " at " + g.transform.position);
+			if (g.GetComponent<ParticleHandler>() != null) s.AppendLine("flame " + g.name + ": alpha " + g.GetComponent<Renderer>().material.color.a.ToString("F2"));
+			foreach (ParticleEmitter p in g.GetComponents<ParticleEmitter>()) s.AppendLine("emitter " + g.name + (p.emit ? ": emitting" : ": off"));
+			if (g.GetComponent<RivalCarAI>() != null)
+			{
+				Material[] m = g.GetComponent<Renderer>().materials;
+				s.AppendLine("car " + g.name + " (model " + m[0].name + ", paint " + m[1].name + ") at " + g.transform.position + ", lap " + g.GetComponent<Controller_LapCounter>().laps + ", position " + g.GetComponent<Controller_LapCounter>().currentPosition);
+			}
 		}
 		s.AppendLine("saved: gold " + PlayerPrefs.GetInt("currentGold_Bricks") + ", dollars " + PlayerPrefs.GetInt("currentMoney_Dollar") + ", xp " + PlayerPrefs.GetInt("currentXP"));
+		if (Controller_StaticValues.currentClass >= 1 && Controller_StaticValues.currentClass <= 5)
+		{
+			string c = "ABCDE".Substring(Controller_StaticValues.currentClass - 1, 1);
+			s.AppendLine("saved class " + c + " part levels by car: tyre " + PlayerPrefs.GetString("tyreLevel_" + c) + ", acc " + PlayerPrefs.GetString("accLevel_" + c) + ", engine " + PlayerPrefs.GetString("engineLevel_" + c) + ", brake " + PlayerPrefs.GetString("brakeLevel_" + c));
+		}
 		foreach (StandIn.Draw d in StandIn.Draws) s.AppendLine("screen " + d);
 		foreach (string u in StandIn.OpenedUrls) s.AppendLine("opened " + u);
 		foreach (string a in StandIn.AndroidCalls) s.AppendLine("android " + a);

@@ -16,7 +16,8 @@ public static class Scenes
 	public const float TrackRadius = 80;
 	public const int Waypoints = 16;
 
-	/// <summary>Registers every scene and asset, builds the boot objects, then loads the first scene.</summary>
+	/// <summary>Registers every scene and asset, builds the boot objects, then loads the first scene and
+	/// runs its first frame, as `load` does.</summary>
 	public static void Start(string scene)
 	{
 		StandIn.RegisterScene(0, "Scene_Splash", Splash);
@@ -31,6 +32,7 @@ public static class Scenes
 		StandIn.Build(() => { foreach (string path in CarPaths) StandIn.RegisterAsset(path, Car(path)); });
 		StandIn.Build(Boot);
 		Application.LoadLevel(scene);
+		StandIn.Step();
 		StandIn.Step();
 	}
 
@@ -94,6 +96,9 @@ public static class Scenes
 		menu.sound_Sprite = Obj("SoundIcon").AddComponent<UISprite>();
 		menu.exitMenu = Obj("ExitMenu");
 		menu.exitMenu.transform.localScale = Vector3.zero;
+		menu.exitMenu.AddComponent<PromptScale>();
+		Clip(menu.exitMenu, "LevelPrompt_GoIn", 0.3f, 0f, "Grown");
+		Clip(menu.exitMenu, "LevelPrompt_GoOut", 0.3f, 0f, "Shrunk");
 		Button("Yes", menu.exitMenu, menu, "Yes_Clicked");
 		Button("No", menu.exitMenu, menu, "No_Clicked");
 		string[] names = { "Career", "QuickRace", "LeaderBoard", "Tournament", "Share", "Sound" };
@@ -207,7 +212,8 @@ public static class Scenes
 		manager.aL = listener;
 		manager.gamePlayUI = Obj("GamePlayUI", ui);
 		Under(manager, manager.gamePlayUI, "currentLap", "totalLap", "currentTime_Mins", "currentTime_Sec", "currentPos", "currentPos_PostFix", "totalRacer", "currentSpeed", "lowerGUI");
-		Under(manager, ui, "accBrakeButton", "wrongWay", "averageSpeed_Prompt", "averageSpeed_Value", "eL_Elimination_Prompt", "eT_Elimination_Prompt");
+		Under(manager, ui, "accBrakeButton", "wrongWay", "averageSpeed_Prompt", "eL_Elimination_Prompt", "eT_Elimination_Prompt");
+		Under(manager, manager.averageSpeed_Prompt, "averageSpeed_Value");
 		manager.eL_Elimination_Prompt.gameObject.AddComponent<UILabel>();
 		manager.eT_Elimination_Prompt.gameObject.AddComponent<UILabel>();
 		manager.wrongWay.SetActive(false);
@@ -242,7 +248,7 @@ public static class Scenes
 		GameObject car = Obj(path.Substring(path.LastIndexOf('/') + 1));
 		Rigidbody body = car.AddComponent<Rigidbody>();
 		body.mass = 10;
-		car.AddComponent<Renderer>().materials = new[] { new Material { name = "Body" }, new Material { name = "Paint" } };
+		car.AddComponent<Renderer>().materials = new[] { new Material { name = car.name }, new Material { name = "Paint" } };
 		GameObject collider = Obj("Collider", Obj("Body", car));
 		collider.layer = 8;
 		Box(collider, new Vector3(2, 1.5f, 4), false);

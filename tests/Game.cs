@@ -24,7 +24,6 @@ public static class Game
 		StandIn.Reset();
 		if (setup != null) setup();
 		Scenes.Start(scene);
-		StandIn.Step();
 	}
 
 	/// <summary>Loads Example_Track for a quick race of the given mode (one lap, engine value 120) and

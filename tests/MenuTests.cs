@@ -183,6 +183,8 @@ public class MenuTests
 		Assert.Equal("Scene_Levels", Application.loadedLevelName);
 
 		Game.Start("Scene_MainMenu");
+		Game.Run("key Escape", "key Escape");
+		Assert.True(Game.Get<BoxCollider>("Career").enabled);
 		Game.Run("key Escape");
 		Assert.Equal("LevelPrompt_GoIn", Game.Get<Animation>("ExitMenu").played.Last());
 		Assert.Contains("disabled", Game.Run("click Career"));
