@@ -114,9 +114,12 @@ public static class Player
 			foreach (UISlider p in g.GetComponents<UISlider>()) s.AppendLine("slider " + g.name + ": " + p.value.ToString("F2"));
 			foreach (UI2DSprite p in g.GetComponents<UI2DSprite>()) s.AppendLine("picture " + g.name + ": " + (p.sprite2D == null ? "none" : p.sprite2D.name));
 			foreach (Animation a in g.GetComponents<Animation>()) if (a.isPlaying) s.AppendLine("playing " + g.name + ": " + a.played[a.played.Count - 1]);
-			foreach (AudioSource a in g.GetComponents<AudioSource>()) if (a.isPlaying) s.AppendLine("music " + g.name + ": " + (a.clip == null ? "none" : a.clip.name) + (a.mute ? " (muted)" : ""));
+			foreach (AudioSource a in g.GetComponents<AudioSource>())
+			{
+				if (a.isPlaying) s.AppendLine("music " + g.name + ": " + (a.clip == null ? "none" : a.clip.name) + (a.mute ? " (muted)" : ""));
+				if (a.oneShots.Count > 0) { s.AppendLine("sounds " + g.name + ": " + string.Join(", ", a.oneShots)); a.oneShots.Clear(); }
+			}
 			if (g.GetComponent<ButtonTarget>() != null) s.AppendLine("button " + g.name);
-			foreach (AudioSource a in g.GetComponents<AudioSource>()) if (a.oneShots.Count > 0) { s.AppendLine("sounds " + g.name + ": " + string.Join(", ", a.oneShots)); a.oneShots.Clear(); }
 			if (g.GetComponent<Controller_CameraSmoothFollow>() != null) s.AppendLine("camera " + g.name + " at " + g.transform.position);
 			if (g.GetComponent<ParticleHandler>() != null) s.AppendLine("flame " + g.name + ": alpha " + g.GetComponent<Renderer>().material.color.a.ToString("F2"));
 			foreach (ParticleEmitter p in g.GetComponents<ParticleEmitter>()) s.AppendLine("emitter " + g.name + (p.emit ? ": emitting" : ": off"));
