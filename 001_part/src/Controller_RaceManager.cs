@@ -264,7 +264,7 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs once at the finish; the RACING check blocks repeat calls.
+	/// Runs once at the finish; the GAME_PLAY check blocks repeat calls.
 	/// </summary>
 	public void SetGameComplete(){
 		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY){

@@ -1050,7 +1050,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         Invoke("Message_In",0.5f);
         Invoke("Reward_Value_In", 1f);
         // Ticks every 0.01 s, stepping XP, cash and gold one unit per tick toward their targets.
-        // Stopping depends on XP alone reaching targetXp.
+        // Stopping waits for all three to reach their targets.
         InvokeRepeating ("AnimateStats",1.5f,0.01f);
     }
     //RACE_1
@@ -2038,8 +2038,7 @@ public class Controller_RaceManager2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Completion is judged on XP alone. Cash and gold use the same step size, so each can still be
-    /// short of its target when this saves and stops.
+    /// Saves and stops only when XP, cash and gold have each reached their target.
     /// </summary>
     public void AnimateStats()
     {
