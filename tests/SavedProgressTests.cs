@@ -21,5 +21,11 @@ public class SavedProgressTests
 		Game.Values.CountAllStars();
 		Assert.Equal(14, Controller_StaticValues.totalStars);
 		Assert.Equal(new[] { false, false, true, true, true }, PlayerPrefsX.GetBoolArray("isClassLocked"));
+
+		new GameObject("Controller_StaticValues").AddComponent<Controller_StaticValues>();
+		Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_PLAY;
+		float before = Controller_StaticValues.currentTime;
+		StandIn.Wait(1);
+		Assert.InRange(Controller_StaticValues.currentTime - before, 0.95f, 1.05f);
 	}
 }

@@ -108,6 +108,7 @@ public class Controller_StaticValues : MonoBehaviour {
 	public static int currentXP = 5000;
 	public static float currentTimeTaken;
 	public static float currentTime;
+	private static Controller_StaticValues instance;
 	public static float currentExperience;
 	public static int currentMoney;
 
@@ -2694,6 +2695,14 @@ public class Controller_StaticValues : MonoBehaviour {
 	/// </summary>
 	void Start () {
 	
+		// A second copy, made when the scene holding this object is loaded again, leaves at once,
+		// so only one instance advances the shared timer.
+		if (instance && instance != this)
+		{
+			Destroy (gameObject);
+			return;
+		}
+		instance = this;
 		// Keeps this object alive across scene loads, so the loaded instance arrays survive
 		// leaving the menu.
 		DontDestroyOnLoad (gameObject);
