@@ -54,7 +54,7 @@ public class MenuTests
 		StandIn.Step();
 		foreach (string c in new[] { "A_", "B_", "C_", "D_", "E_" })
 			foreach (string r in new[] { "CCP", "CR", "EL", "ET", "ENDU", "KOTH", "TT" })
-				Assert.True(PlayerPrefs.HasKey(c + r));
+				Assert.True(PlayerPrefs.HasKey(c + "CAR_B_ENG_D_" + r));
 		Controller_RaceIds ids = Game.Get<Controller_RaceIds>("Controller_RaceIds");
 		Game.Values.engineLevel_A[1] = 3;
 		Controller_StaticValues.currentClass = 1; Controller_StaticValues.currentCar = 2; Controller_StaticValues.currentRace = 1;
@@ -257,7 +257,7 @@ public class MenuTests
 		Assert.Equal("LevelPrompt_GoIn", Game.Get<Animation>("LevelPrompt").played.Last());
 		Assert.Equal(new[] { "star", "star", "off_star" }, Enumerable.Range(1, 3).Select(i => Game.Get<UISprite>("Star_" + i).spriteName));
 		Assert.Equal("4", Game.Text("laps"));
-		Assert.Equal("1 : 50", Game.Text("finishTime"));
+		Assert.Equal("1 : 30", Game.Text("finishTime"));
 		Assert.Equal(4, Controller_StaticValues.currentRoundLaps);
 		Assert.Contains("disabled", Game.Run("click Level_2"));
 		Game.Run("click Close", "click Level_2");
@@ -266,7 +266,7 @@ public class MenuTests
 		Game.Run("click CloseLocked");
 		Controller_StaticValues.time_Level_1 = 45;
 		Game.Run("click Level_1");
-		Assert.Equal("0 : 4500", Game.Text("finishTime"));
+		Assert.Equal("0 : 45", Game.Text("finishTime"));
 		Game.Run("click Go", "wait 0.9");
 		Assert.Equal("Scene_LevelIntro", Application.loadedLevelName);
 		Game.Run("key Escape", "wait 0.9");

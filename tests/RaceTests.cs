@@ -137,7 +137,7 @@ public class RaceTests
 	}
 
 	[Fact]
-	public void ClassicRaceTimeOutWithNoFinisherStillFillsTheRankTable()
+	public void ClassicRaceTimeOutWithNoFinisherStillFillsTheRankTableAndAFullFieldRanksEveryFinisher()
 	{
 		Game.Race(1, () => Controller_StaticValues.Race_CR_TimeLimit = 8);
 		Game.PlayerCar.rigidbody.isKinematic = true;
@@ -148,6 +148,15 @@ public class RaceTests
 		Assert.True(float.Parse(Game.Text("rank_5_Time")) > float.Parse(Game.Text("rank_4_Time")));
 		StandIn.Wait(1);
 		Assert.NotNull(GameObject.Find("GameComplete_Prompt/OK"));
+
+		Game.Race(1);
+		GameObject car = Game.PlayerCar;
+		car.rigidbody.isKinematic = true;
+		for (int i = 0; i < 120 && Counters().Any(c => !c.isRace_CR_Completed && !c.isPlayerCar); i++) StandIn.Wait(1);
+		for (int n = 1; n <= Scenes.Waypoints + 1 && Controller_StaticValues.currentGameState == 1; n++) DriveTo(car, (n - 1) % Scenes.Waypoints + 1);
+		Controller_LapCounter[] finishers = Counters().OrderBy(c => c.time_CR_Race).ToArray();
+		Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, finishers.Select(c => c.position_Race_CR));
+		Assert.Equal(((float)System.Math.Round(finishers[4].time_CR_Race * 0.0166667f, 2)).ToString(), Game.Text("rank_5_Time"));
 	}
 
 	[Fact]
@@ -361,6 +370,15 @@ public class RaceTests
 		rival.rigidbody.isKinematic = false;
 		StandIn.Step();
 		Assert.Equal(-rival.maxMotorTorque / 2, rival.motorWheel_1.motorTorque);
+
+		RivalCarAI other = Controller_StaticValues.allCars[1].GetComponent<RivalCarAI>();
+		foreach (float speed in new[] { 0f, 10f, 0f })
+		{
+			other.rigidbody.isKinematic = speed == 0;
+			other.rigidbody.velocity = other.transform.forward * speed;
+			StandIn.Wait(speed == 0 ? 1.5f : 0.02f);
+		}
+		Assert.False(Game.Field<bool>(other, "isGoBack"));
 	}
 
 	[Fact]

@@ -71,6 +71,10 @@ public class Controller_Fading : MonoBehaviour {
 			time = 0;
 			counter++;
 		}
+		
+		// Calculate the new alpha value once a frame; OnGUI runs for several GUI events a frame.
+		alpha = alpha + fadeDirection * fadespeed * Time.deltaTime;
+		alpha = Mathf.Clamp01 (alpha);
 	}
 	
 	void OnGUI () {
@@ -78,9 +82,6 @@ public class Controller_Fading : MonoBehaviour {
 		if (DisableGUI)
 			return;
 		
-		// Calculate the new alpha value.
-		alpha = alpha + fadeDirection * fadespeed * Time.deltaTime;
-		alpha = Mathf.Clamp01 (alpha);
 		GUI.color = new Color (GUI.color.r, GUI.color.g, GUI.color.b, alpha);
 		GUI.depth = drawDepth;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), fadingTexture );

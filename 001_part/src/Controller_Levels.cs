@@ -292,21 +292,18 @@ public class Controller_Levels : MonoBehaviour
 
         float timeMinutes = 0;
         float timeSeconds = 0;
-        // For 90 s, 90/60 = 1.5, giving 1 minute and 0.5, rounded to two places and shown as "1 :
-        // 50".
+        // For 90 s this gives 1 minute and 30 s left over, rounded to two places and shown as
+        // "1 : 30".
         if (time >= 60)
         {
             timeMinutes = (int)(time / 60);
-            timeSeconds = (time / 60) - timeMinutes;
+            timeSeconds = time - timeMinutes * 60;
             timeSeconds = Mathf.Round(timeSeconds * 100) / 100;
-            timeSeconds = timeSeconds * 100;
         }
         else
         {
             timeMinutes = 0;
-            // Below 60 the value is multiplied by 100 without dividing by 60, so 45 s gives 4500.
             timeSeconds = Mathf.Round(time * 100) / 100;
-            timeSeconds = timeSeconds * 100;
         }
 
         this.laps.text = laps.ToString();

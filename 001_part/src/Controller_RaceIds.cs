@@ -84,7 +84,7 @@ public class Controller_RaceIds : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Seeds PlayerPrefs with 0 for every class and race key combination.
+	/// Seeds PlayerPrefs with 0 for every class, car, engine and race key combination.
 	/// </summary>
 	public void SetPrefabs_Class(){
 		int i = 0;
@@ -92,13 +92,11 @@ public class Controller_RaceIds : MonoBehaviour {
 		{
 			s1 = string.Empty;
 			switch(i){
-				// Only SetPrefab_Race is called here, so s2 and s3 stay as they are at this point
-				// when keys are written.
-				case 1 : s1 = "A_"; SetPrefab_Race(); break;
-				case 2 : s1 = "B_"; SetPrefab_Race(); break;
-				case 3 : s1 = "C_"; SetPrefab_Race(); break;
-				case 4 : s1 = "D_"; SetPrefab_Race(); break;
-				case 5 : s1 = "E_"; SetPrefab_Race(); break;
+				case 1 : s1 = "A_"; SetPrefab_Car(); break;
+				case 2 : s1 = "B_"; SetPrefab_Car(); break;
+				case 3 : s1 = "C_"; SetPrefab_Car(); break;
+				case 4 : s1 = "D_"; SetPrefab_Car(); break;
+				case 5 : s1 = "E_"; SetPrefab_Car(); break;
 			}
 		}
 	}

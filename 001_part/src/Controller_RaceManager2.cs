@@ -52,7 +52,7 @@ public class Controller_RaceManager2 : MonoBehaviour
     private float race_CCP_TotalSpeed;
     private float race_CCP_SpeedRequired;
     private float race_CCP_AverageSpeed;
-    private float race_CCP_AverageSpeedDivider = 1.0f;
+    private float race_CCP_AverageSpeedDivider = 0.0f;
     private int race_CCP_PrevCallBy = 0;
     private float race_CCP_TotalDistance;
     private float race_CCP_MaxAvrSpeed;
@@ -219,7 +219,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                 Controller_StaticValues.currentRoundLaps = (int)race_CCP_LapLimit;
                 race_CCP_SpeedRequired = Controller_StaticValues.Race_CCP_SpeedRequired;
                 race_CCP_AverageSpeed = 0.0f;
-                race_CCP_AverageSpeedDivider = 1.0f;
+                race_CCP_AverageSpeedDivider = 0.0f;
                 race_CCP_PrevCallBy = 0;
                 break;
             case 6: //KOTH
@@ -840,8 +840,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             if(calledBy==1)
             {
                 race_CCP_PrevCallBy = calledBy;
-                // The divider starts at 1.0, not 0, so the average is taken over one more sample
-                // than was added. For example, two samples of 100 and 120 give 220 / 3 ≈ 73.3.
+                // The divider counts the samples, so two samples of 100 and 120 give 220 / 2 = 110.
                 race_CCP_AverageSpeedDivider += 1.0f;
                 race_CCP_TotalSpeed += Controller_StaticValues.currentSpeed;
                 race_CCP_AverageSpeed = race_CCP_TotalSpeed / race_CCP_AverageSpeedDivider;
@@ -1112,7 +1111,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         }
 
         //NOW TO SET POSITION
-        for (int i = 0; i < completedRacers.Length - 1; i++)
+        for (int i = 0; i < completedRacers.Length; i++)
         {
             completedRacers[i].position_Race_CR = i + 1;
         }
@@ -1120,7 +1119,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         float[] otherCarTime = new float[] { -1, -1, -1, -1, -1 };
         string[] otherCarName = new string[] { "Feurian", "Hitman", "Robert", "Fasci", "Wildy" };
         int playerCarResId = -1;
-        for (int i = 0; i < completedRacers.Length - 1; i++)
+        for (int i = 0; i < System.Math.Min(completedRacers.Length, otherCarTime.Length); i++)
         {
             otherCarTime[i] =(float) System.Math.Round(completedRacers[i].time_CR_Race * 0.0166667f, 2);
             if (completedRacers[i].isPlayerCar)

@@ -131,7 +131,7 @@ public class RivalCarAI : MonoBehaviour {
 			wheelFR.localEulerAngles = new Vector3(wheelFR.localEulerAngles.x, steerWheel_2.steerAngle - wheelFR.localEulerAngles.z, wheelFR.localEulerAngles.z);
 			
 			
-			// After goBackTime_CheckLimit (2 s) below 1 m/s the car switches to reversing for
+			// After goBackTime_CheckLimit (2 s) in a row below 1 m/s the car switches to reversing for
 			// goBackTime_Gap (3 s). Resetting dontSearchSteer makes steering aim at the node again
 			// afterwards.
 			if (rigidbody.velocity.magnitude < 1 && !isGoBack && !isLapsCompleted) {
@@ -143,7 +143,8 @@ public class RivalCarAI : MonoBehaviour {
 					goBackTime=goBackTime_Gap;
 					dontSearchSteer=-1;
 				}
-			} 
+			} else
+				goBackTime_Check=0;
 			
 			
 		}

@@ -90,7 +90,7 @@ public class gamelogic_engine : MonoBehaviour {
     {
         GUI.skin = ads_skin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), game_bg);
-        GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, 50);
+        GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, 50 / 255f);
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), txt_bg);
         GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, 255);
 
