@@ -8,9 +8,9 @@ public class Controller_Counting : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Sets the shared game state to 1, which is the state in which lap counters start timing.
+	/// Sets the shared game state to GAME_PLAY, the state in which lap counters start timing.
 	/// </summary>
 	public void After_Counting () {
-		Controller_StaticValues.currentGameState = 1;
+		Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_PLAY;
 	}
 }

@@ -41,10 +41,10 @@ public class Controller_LapCounter : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (Controller_StaticValues.currentGameState == 1) {
+		if (Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY) {
 			time += Time.deltaTime;
-			if (Controller_StaticValues.currentRace == 1) {
-				// Race 1 time runs only while the lap being driven is within Race_CR_LapLimit;
+			if (Controller_StaticValues.currentRace == Controller_StaticValues.ClassicRace) {
+				// Classic race time runs only while the lap being driven is within Race_CR_LapLimit;
 				// after that it stops and the race is marked complete.
 				if ((laps + 1) <= Controller_StaticValues.Race_CR_LapLimit) {
 					time_CR_Race += Time.deltaTime;
@@ -53,7 +53,7 @@ public class Controller_LapCounter : MonoBehaviour {
 					isRace_CR_Completed = true;
 				}
 			}
-			else if (Controller_StaticValues.currentRace == 7) {
+			else if (Controller_StaticValues.currentRace == Controller_StaticValues.EnduranceRace) {
 				time_ENDU_Race += Time.deltaTime;
 			}
 		}
@@ -104,7 +104,7 @@ public class Controller_LapCounter : MonoBehaviour {
 							checkPoint_ComingFrom = 0;
 						
 							if (isPlayerCar) {
-								if ((Controller_StaticValues.currentRace == 1) && ((laps + 1) > Controller_StaticValues.Race_CR_LapLimit) && (!isRace_CR_Completed))
+								if ((Controller_StaticValues.currentRace == Controller_StaticValues.ClassicRace) && ((laps + 1) > Controller_StaticValues.Race_CR_LapLimit) && (!isRace_CR_Completed))
 									isRace_CR_Completed = true;
 
 								GameObject.Find ("Controller_RaceManager2").transform.GetComponent<Controller_RaceManager2>().Set_RaceCCP_AverageSpeed();

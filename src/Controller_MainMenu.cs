@@ -80,8 +80,7 @@ public class Controller_MainMenu : MonoBehaviour
 
     public void QuickRace_Clicked()
     {
-        // Mode 2 marks a quick race for the scenes that follow.
-        Controller_StaticValues.currentGameMode = 2;
+        Controller_StaticValues.currentGameMode = Controller_StaticValues.QUICK_RACE_MODE;
         Controller_Fading.BeginFade(1);
         StartCoroutine("Load_LevelScene");
     }

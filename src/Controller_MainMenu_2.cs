@@ -29,11 +29,11 @@ public class Controller_MainMenu_2 : MonoBehaviour {
 	public void UpgradeTyre () {
 		Controller_StaticValues staticClass = GameObject.Find ("Controller_StaticValues").GetComponent<Controller_StaticValues>();
 		switch (Controller_StaticValues.currentClass) {
-			case 1: if (RaiseLevel (staticClass.tyreLevel_A)) staticClass.TyreLevel_A_SetPrefab (); break;
-			case 2: if (RaiseLevel (staticClass.tyreLevel_B)) staticClass.TyreLevel_B_SetPrefab (); break;
-			case 3: if (RaiseLevel (staticClass.tyreLevel_C)) staticClass.TyreLevel_C_SetPrefab (); break;
-			case 4: if (RaiseLevel (staticClass.tyreLevel_D)) staticClass.TyreLevel_D_SetPrefab (); break;
-			case 5: if (RaiseLevel (staticClass.tyreLevel_E)) staticClass.TyreLevel_E_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_A: if (RaiseLevel (staticClass.tyreLevel_A)) staticClass.TyreLevel_A_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_B: if (RaiseLevel (staticClass.tyreLevel_B)) staticClass.TyreLevel_B_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_C: if (RaiseLevel (staticClass.tyreLevel_C)) staticClass.TyreLevel_C_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_D: if (RaiseLevel (staticClass.tyreLevel_D)) staticClass.TyreLevel_D_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_E: if (RaiseLevel (staticClass.tyreLevel_E)) staticClass.TyreLevel_E_SetPrefab (); break;
 		}
 	}
 	
@@ -44,11 +44,11 @@ public class Controller_MainMenu_2 : MonoBehaviour {
 	public void UpgradeAcc () {
 		Controller_StaticValues staticClass = GameObject.Find ("Controller_StaticValues").GetComponent<Controller_StaticValues>();
 		switch (Controller_StaticValues.currentClass) {
-			case 1: if (RaiseLevel (staticClass.accLevel_A)) staticClass.AccLevel_A_SetPrefab (); break;
-			case 2: if (RaiseLevel (staticClass.accLevel_B)) staticClass.AccLevel_B_SetPrefab (); break;
-			case 3: if (RaiseLevel (staticClass.accLevel_C)) staticClass.AccLevel_C_SetPrefab (); break;
-			case 4: if (RaiseLevel (staticClass.accLevel_D)) staticClass.AccLevel_D_SetPrefab (); break;
-			case 5: if (RaiseLevel (staticClass.accLevel_E)) staticClass.AccLevel_E_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_A: if (RaiseLevel (staticClass.accLevel_A)) staticClass.AccLevel_A_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_B: if (RaiseLevel (staticClass.accLevel_B)) staticClass.AccLevel_B_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_C: if (RaiseLevel (staticClass.accLevel_C)) staticClass.AccLevel_C_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_D: if (RaiseLevel (staticClass.accLevel_D)) staticClass.AccLevel_D_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_E: if (RaiseLevel (staticClass.accLevel_E)) staticClass.AccLevel_E_SetPrefab (); break;
 		}
 	}
 	
@@ -59,11 +59,11 @@ public class Controller_MainMenu_2 : MonoBehaviour {
 	public void UpgradeEngine () {
 		Controller_StaticValues staticClass = GameObject.Find ("Controller_StaticValues").GetComponent<Controller_StaticValues>();
 		switch (Controller_StaticValues.currentClass) {
-			case 1: if (RaiseLevel (staticClass.engineLevel_A)) staticClass.EngineLevel_A_SetPrefab (); break;
-			case 2: if (RaiseLevel (staticClass.engineLevel_B)) staticClass.EngineLevel_B_SetPrefab (); break;
-			case 3: if (RaiseLevel (staticClass.engineLevel_C)) staticClass.EngineLevel_C_SetPrefab (); break;
-			case 4: if (RaiseLevel (staticClass.engineLevel_D)) staticClass.EngineLevel_D_SetPrefab (); break;
-			case 5: if (RaiseLevel (staticClass.engineLevel_E)) staticClass.EngineLevel_E_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_A: if (RaiseLevel (staticClass.engineLevel_A)) staticClass.EngineLevel_A_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_B: if (RaiseLevel (staticClass.engineLevel_B)) staticClass.EngineLevel_B_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_C: if (RaiseLevel (staticClass.engineLevel_C)) staticClass.EngineLevel_C_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_D: if (RaiseLevel (staticClass.engineLevel_D)) staticClass.EngineLevel_D_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_E: if (RaiseLevel (staticClass.engineLevel_E)) staticClass.EngineLevel_E_SetPrefab (); break;
 		}
 	}
 	
@@ -74,11 +74,11 @@ public class Controller_MainMenu_2 : MonoBehaviour {
 	public void UpgradeBrake () {
 		Controller_StaticValues staticClass = GameObject.Find ("Controller_StaticValues").GetComponent<Controller_StaticValues>();
 		switch (Controller_StaticValues.currentClass) {
-			case 1: if (RaiseLevel (staticClass.brakeLevel_A)) staticClass.BrakeLevel_A_SetPrefab (); break;
-			case 2: if (RaiseLevel (staticClass.brakeLevel_B)) staticClass.BrakeLevel_B_SetPrefab (); break;
-			case 3: if (RaiseLevel (staticClass.brakeLevel_C)) staticClass.BrakeLevel_C_SetPrefab (); break;
-			case 4: if (RaiseLevel (staticClass.brakeLevel_D)) staticClass.BrakeLevel_D_SetPrefab (); break;
-			case 5: if (RaiseLevel (staticClass.brakeLevel_E)) staticClass.BrakeLevel_E_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_A: if (RaiseLevel (staticClass.brakeLevel_A)) staticClass.BrakeLevel_A_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_B: if (RaiseLevel (staticClass.brakeLevel_B)) staticClass.BrakeLevel_B_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_C: if (RaiseLevel (staticClass.brakeLevel_C)) staticClass.BrakeLevel_C_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_D: if (RaiseLevel (staticClass.brakeLevel_D)) staticClass.BrakeLevel_D_SetPrefab (); break;
+			case Controller_StaticValues.CLASS_E: if (RaiseLevel (staticClass.brakeLevel_E)) staticClass.BrakeLevel_E_SetPrefab (); break;
 		}
 	}
 	

@@ -33,11 +33,11 @@ public class Controller_RaceIds : MonoBehaviour {
 	
 	public string CurrentClass(){
 		switch(Controller_StaticValues.currentClass){
-			case 1 : return "A_";				
-			case 2 : return "B_";				
-			case 3 : return "C_";				
-			case 4 : return "D_";
-			case 5 : return "E_";
+			case Controller_StaticValues.CLASS_A: return "A_";				
+			case Controller_StaticValues.CLASS_B: return "B_";				
+			case Controller_StaticValues.CLASS_C: return "C_";				
+			case Controller_StaticValues.CLASS_D: return "D_";
+			case Controller_StaticValues.CLASS_E: return "E_";
 			default : return string.Empty;
 		}
 	}
@@ -54,11 +54,11 @@ public class Controller_RaceIds : MonoBehaviour {
 		int level = 0;
 		switch(Controller_StaticValues.currentClass){
 			// currentCar is 1-based; 0 would index -1 and throw.
-			case 1 : level = staticClass.engineLevel_A[Controller_StaticValues.currentCar-1]; break;				
-			case 2 : level = staticClass.engineLevel_B[Controller_StaticValues.currentCar-1]; break;				
-			case 3 : level = staticClass.engineLevel_C[Controller_StaticValues.currentCar-1]; break;				
-			case 4 : level = staticClass.engineLevel_D[Controller_StaticValues.currentCar-1]; break;
-			case 5 : level = staticClass.engineLevel_E[Controller_StaticValues.currentCar-1]; break;
+			case Controller_StaticValues.CLASS_A: level = staticClass.engineLevel_A[Controller_StaticValues.currentCar-1]; break;				
+			case Controller_StaticValues.CLASS_B: level = staticClass.engineLevel_B[Controller_StaticValues.currentCar-1]; break;				
+			case Controller_StaticValues.CLASS_C: level = staticClass.engineLevel_C[Controller_StaticValues.currentCar-1]; break;				
+			case Controller_StaticValues.CLASS_D: level = staticClass.engineLevel_D[Controller_StaticValues.currentCar-1]; break;
+			case Controller_StaticValues.CLASS_E: level = staticClass.engineLevel_E[Controller_StaticValues.currentCar-1]; break;
 		}
 		
 		switch(level){
@@ -72,13 +72,13 @@ public class Controller_RaceIds : MonoBehaviour {
 	
 	public string currentRace(){
 		switch(Controller_StaticValues.currentRace){
-			case 1 : return "CCP";				
-			case 2 : return "CR";				
-			case 3 : return "EL";				
-			case 4 : return "ET";				
-			case 5 : return "ENDU";				
-			case 6 : return "KOTH";				
-			case 7 : return "TT";				
+			case Controller_StaticValues.RACE_CCP: return "CCP";				
+			case Controller_StaticValues.RACE_CR: return "CR";				
+			case Controller_StaticValues.RACE_EL: return "EL";				
+			case Controller_StaticValues.RACE_ET: return "ET";				
+			case Controller_StaticValues.RACE_ENDU: return "ENDU";				
+			case Controller_StaticValues.RACE_KOTH: return "KOTH";				
+			case Controller_StaticValues.RACE_TT: return "TT";				
 			default : return string.Empty;				
 		}
 	}

@@ -4,8 +4,9 @@ using EasyRoads3D;
 /// <summary>
 /// Drives one race scene from spawn to results. Everything keys off
 /// Controller_StaticValues.currentRace: 1 CR, 2 elimination by lap, 3 elimination by timer, 4 TT, 5
-/// CCP, 6 KOTH, 7 endurance. Per-frame checks only run while currentGameState is 1; every finishing
-/// path first sets the state to gameComplete so the check cannot fire again on later frames.
+/// CCP, 6 KOTH, 7 endurance. Per-frame checks only run while currentGameState is GAME_PLAY; every
+/// finishing path first sets the state to gameComplete so the check cannot fire again on later
+/// frames.
 /// </summary>
 public class Controller_RaceManager2 : MonoBehaviour
 {
@@ -170,7 +171,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         // last checkpoint back to checkpoint 1.
         speedCheckPoints_ChildCount = GameObject.Find("CheckPoint_Speed").transform.childCount;
 
-        Controller_StaticValues.currentGameState = 3; //at the start of race;
+        Controller_StaticValues.currentGameState = Controller_StaticValues.GAME_COUNTING; //at the start of race;
         Controller_LoadingScreen.progress = 0f;
 
         // carInitialPositions[0] is the "Positions" parent itself, so the grid slots start at
@@ -179,7 +180,7 @@ public class Controller_RaceManager2 : MonoBehaviour
 
         switch (Controller_StaticValues.currentRace)
         {
-            case 1: //CR
+            case Controller_StaticValues.ClassicRace:
                 LoadCars();
                 // The chained assignment publishes the lap count for the HUD and also stores it
                 // locally for the completion check.
@@ -189,14 +190,14 @@ public class Controller_RaceManager2 : MonoBehaviour
                 race_StdTimeLimit =(int)Controller_StaticValues.Race_CR_TimeLimit;
                 GetLapCounter(); 
                 break;
-            case 2: //ELB
+            case Controller_StaticValues.EliminationRace_LapBaseRace:
                 LoadCars();
                 GetLapCounter();
                 // Elimination-by-lap starts expecting lap 1. CheckElbRace_LapLimit advances this
                 // value each time it eliminates.
                 race_ELL_CurrentLap = 1;
                 break;
-            case 3: //ETB
+            case Controller_StaticValues.EliminationRace_TimeBaseRace:
                 LoadCars();
                 // race_ETL is the period between eliminations and race_ETL_Temp counts down. Every
                 // 120 s the last active car drops out, and the warning shows from 5 s before.
@@ -204,14 +205,14 @@ public class Controller_RaceManager2 : MonoBehaviour
                 race_ETL_BeginCountAt = 5.0f;
                 GetLapCounter(); 
                 break;
-            case 4: //TT
+            case Controller_StaticValues.TimeChallengeRace:
                 LoadCars();
                 race_TC_LapLimit = (int)Controller_StaticValues.Race_TT_LapLimit;
                 Controller_StaticValues.currentRoundLaps = (int)Controller_StaticValues.Race_TT_LapLimit;
                 race_TC_TimeLimit = Controller_StaticValues.Race_TT_TimeLimit*60.0f;
                 GetLapCounter(); 
                 break;
-            case 5://CCP
+            case Controller_StaticValues.CaptureCheckPointRace:
                 LoadCars();
                 GetLapCounter();
                 race_CCP_TimeLimit = Controller_StaticValues.Race_CCP_TimeLimit; //IN SECS
@@ -222,7 +223,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                 race_CCP_AverageSpeedDivider = 0.0f;
                 race_CCP_PrevCallBy = 0;
                 break;
-            case 6: //KOTH
+            case Controller_StaticValues.KingOfTheHillRace:
                 LoadCars();
                 GetLapCounter();
                 race_KOTH_LapLimit = Controller_StaticValues.Race_KOTH_LapLimit;
@@ -231,7 +232,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                 race_KOTH_interval = 1.0f;
                 race_KOTH_interval_Temp = 0.0f;
                 break;
-            case 7://Endurance
+            case Controller_StaticValues.EnduranceRace:
                 LoadCars();
                 GetLapCounter();
                 race_E_LapsLimit = Controller_StaticValues.Race_ENDU_LapLimit;
@@ -361,14 +362,14 @@ public class Controller_RaceManager2 : MonoBehaviour
     {
         // Must run after LoadCars, because it reads opponentCars_LapCounter and totalCarsToLoad.
         lapCounters = new Controller_LapCounter[Controller_StaticValues.totalCarsToLoad];
-        if (Controller_StaticValues.currentRace == 6)
+        if (Controller_StaticValues.currentRace == Controller_StaticValues.KingOfTheHillRace)
         {
             lapCounters_KOTH = new Controller_LapCounter[Controller_StaticValues.totalCarsToLoad];
         }
         for (int i = 0; i < Controller_StaticValues.totalCarsToLoad; i++)
         {
                 lapCounters[i] = opponentCars_LapCounter[i];
-                if (Controller_StaticValues.currentRace == 6)
+                if (Controller_StaticValues.currentRace == Controller_StaticValues.KingOfTheHillRace)
                 {
                     lapCounters_KOTH[i] = lapCounters[i];
                 }
@@ -377,12 +378,12 @@ public class Controller_RaceManager2 : MonoBehaviour
     }
 
     /// <summary>
-    /// The per-frame race logic runs only in state 1, which is gameplay. In pause or complete, the
+    /// The per-frame race logic runs only in GAME_PLAY. In pause or complete, the
     /// accelerate/brake button is just kept hidden.
     /// </summary>
     void Update()
     {
-        if (Controller_StaticValues.currentGameState == 1)
+        if (Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY)
         {
             updateTime_Labels += Time.deltaTime;
             ScoreCalculation();
@@ -401,25 +402,25 @@ public class Controller_RaceManager2 : MonoBehaviour
             }
             switch(Controller_StaticValues.currentRace)
             {
-                case 1:
+                case Controller_StaticValues.ClassicRace:
                     CheckStdRace_Completion();
                     break;
-                case 2:
+                case Controller_StaticValues.EliminationRace_LapBaseRace:
                     break;
-                case 3:
+                case Controller_StaticValues.EliminationRace_TimeBaseRace:
                     CheckEtbRace_TimeLimit();
                     break;
-                case 4:
+                case Controller_StaticValues.TimeChallengeRace:
                     CheckTCRace_TimeLap();
                     break;
-                case 5:
+                case Controller_StaticValues.CaptureCheckPointRace:
                     CheckCCPRace();
                     break;
-                case 6:
+                case Controller_StaticValues.KingOfTheHillRace:
                     CheckKOTHRace_Lap();
                     CheckKOTHPosition();
                     break;
-                case 7:
+                case Controller_StaticValues.EnduranceRace:
                     CheckEnduranceRace();
                     break;
             }
@@ -464,7 +465,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         currentLap.text = (playerCar_LapCounter.laps+1).ToString();
         totalLap.text = "/" + Controller_StaticValues.currentRoundLaps;
         int posVal;
-        if (Controller_StaticValues.currentRace == 6)
+        if (Controller_StaticValues.currentRace == Controller_StaticValues.KingOfTheHillRace)
         {
             currentPos.text = playerCar_LapCounter.koth_Position.ToString();
             posVal = (int)playerCar_LapCounter.koth_Position;
@@ -482,32 +483,32 @@ public class Controller_RaceManager2 : MonoBehaviour
 
         switch (Controller_StaticValues.currentRace)
         {
-            case 1: //Standard Race
+            case Controller_StaticValues.ClassicRace:
                  // Multiplying by 0.0166667 divides by 60, turning remaining seconds into minutes.
                  // For example, 90 s shows as 1.5.
                  currentTime_Mins.text = System.Math.Round(race_StdTimeLimit * 0.0166667f, 2).ToString();
                 break;
-            case 2:
+            case Controller_StaticValues.EliminationRace_LapBaseRace:
                 currentTime_Mins.text = "-";
                 currentLap.text = "-/";
                 totalLap.text = "-";
                 break;
-            case 3:
+            case Controller_StaticValues.EliminationRace_TimeBaseRace:
                 currentTime_Mins.text = "-";
                 currentLap.text = "-/";
                 totalLap.text = "-";
                 break;
-            case 4:
+            case Controller_StaticValues.TimeChallengeRace:
                 currentTime_Mins.text = System.Math.Round(race_TC_TimeLimit * 0.0166667f, 2).ToString();
                 break;
 
-            case 5://CCP
+            case Controller_StaticValues.CaptureCheckPointRace:
                 currentTime_Mins.text = System.Math.Round(race_CCP_TimeLimit * 0.0166667f, 2).ToString();
                 break;
-            case 6://KOTH
+            case Controller_StaticValues.KingOfTheHillRace:
                 currentTime_Mins.text = System.Math.Round(race_KOTH_TimeLimit * 0.0166667f, 2).ToString();
                 break;
-            case 7://Endurance
+            case Controller_StaticValues.EnduranceRace:
                 currentTime_Mins.text = System.Math.Round(race_E_TimeLimit * 0.0166667f, 2).ToString();
                 break;
 
@@ -686,7 +687,7 @@ public class Controller_RaceManager2 : MonoBehaviour
     /// </summary>
     public void CheckElbRace_LapLimit(int value)
     {
-        if (Controller_StaticValues.currentRace == 2)
+        if (Controller_StaticValues.currentRace == Controller_StaticValues.EliminationRace_LapBaseRace)
         {
             if (value == race_ELL_CurrentLap)
             {
@@ -902,7 +903,7 @@ public class Controller_RaceManager2 : MonoBehaviour
     /// </summary>
     public void Set_RaceCCP_AverageSpeed()
     {
-        if (Controller_StaticValues.currentRace == 5)
+        if (Controller_StaticValues.currentRace == Controller_StaticValues.CaptureCheckPointRace)
         {
             race_CCP_AverageSpeed = race_CCP_TotalDistance / race_CCP_TimeTaken; //in m/sec
             race_CCP_AverageSpeed = race_CCP_AverageSpeed * 3.6f * 0.621371f;
@@ -1006,35 +1007,35 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             switch (Controller_StaticValues.currentClass)
             {
-                case 1:
+                case Controller_StaticValues.CLASS_A:
                     if (staticClass.star_A_CCP < star)
                     {
                         staticClass.star_A_CCP = star;
                         PlayerPrefs.SetInt("star_A_CCP", star);
                     }
                     break;
-                case 2:
+                case Controller_StaticValues.CLASS_B:
                     if (staticClass.star_B_CCP < star)
                     {
                         staticClass.star_B_CCP = star;
                         PlayerPrefs.SetInt("star_B_CCP", star);
                     }
                     break;
-                case 3:
+                case Controller_StaticValues.CLASS_C:
                     if (staticClass.star_C_CCP < star)
                     {
                         staticClass.star_C_CCP = star;
                         PlayerPrefs.SetInt("star_C_CCP", star);
                     }
                     break;
-                case 4:
+                case Controller_StaticValues.CLASS_D:
                     if (staticClass.star_D_CCP < star)
                     {
                         staticClass.star_D_CCP = star;
                         PlayerPrefs.SetInt("star_D_CCP", star);
                     }
                     break;
-                case 5:
+                case Controller_StaticValues.CLASS_E:
                     if (staticClass.star_E_CCP < star)
                     {
                         staticClass.star_E_CCP = star;
@@ -1246,35 +1247,35 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             switch (Controller_StaticValues.currentClass)
             {
-                case 1:
+                case Controller_StaticValues.CLASS_A:
                     if (staticClass.star_A_CR < star)
                     {
                         staticClass.star_A_CR = star;
                         PlayerPrefs.SetInt("star_A_CR", star);
                     }
                     break;
-                case 2:
+                case Controller_StaticValues.CLASS_B:
                     if (staticClass.star_B_CR < star)
                     {
                         staticClass.star_B_CR = star;
                         PlayerPrefs.SetInt("star_B_CR", star);
                     }
                     break;
-                case 3:
+                case Controller_StaticValues.CLASS_C:
                     if (staticClass.star_C_CR < star)
                     {
                         staticClass.star_C_CR = star;
                          PlayerPrefs.SetInt("star_C_CR", star);
                     }
                     break;
-                case 4:
+                case Controller_StaticValues.CLASS_D:
                     if (staticClass.star_D_CR < star)
                     {
                         staticClass.star_D_CR = star;
                         PlayerPrefs.SetInt("star_D_CR", star);
                     }
                     break;
-                case 5:
+                case Controller_StaticValues.CLASS_E:
                     if (staticClass.star_E_CR < star)
                     {
                         staticClass.star_E_CR = star;
@@ -1408,8 +1409,8 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             switch (Controller_StaticValues.currentClass)
             {
-                case 1:
-                    if (Controller_StaticValues.currentRace == 2)
+                case Controller_StaticValues.CLASS_A:
+                    if (Controller_StaticValues.currentRace == Controller_StaticValues.EliminationRace_LapBaseRace)
                     {
                         if (staticClass.star_A_EL < star)
                         {
@@ -1426,8 +1427,8 @@ public class Controller_RaceManager2 : MonoBehaviour
                         }
                     }
                     break;
-                case 2:
-                    if (Controller_StaticValues.currentRace == 2)
+                case Controller_StaticValues.CLASS_B:
+                    if (Controller_StaticValues.currentRace == Controller_StaticValues.EliminationRace_LapBaseRace)
                     {
                         if (staticClass.star_B_EL < star)
                         {
@@ -1444,8 +1445,8 @@ public class Controller_RaceManager2 : MonoBehaviour
                         }
                     }
                         break;
-                case 3: 
-                        if (Controller_StaticValues.currentRace == 2)
+                case Controller_StaticValues.CLASS_C: 
+                        if (Controller_StaticValues.currentRace == Controller_StaticValues.EliminationRace_LapBaseRace)
                     {
                         if (staticClass.star_C_EL < star)
                         {
@@ -1462,8 +1463,8 @@ public class Controller_RaceManager2 : MonoBehaviour
                         }
                     }
                     break;
-                case 4: 
-                    if (Controller_StaticValues.currentRace == 2)
+                case Controller_StaticValues.CLASS_D: 
+                    if (Controller_StaticValues.currentRace == Controller_StaticValues.EliminationRace_LapBaseRace)
                     {
                         if (staticClass.star_D_EL < star)
                         {
@@ -1480,8 +1481,8 @@ public class Controller_RaceManager2 : MonoBehaviour
                         }
                     }
                     break;
-                case 5: 
-                    if (Controller_StaticValues.currentRace == 2)
+                case Controller_StaticValues.CLASS_E: 
+                    if (Controller_StaticValues.currentRace == Controller_StaticValues.EliminationRace_LapBaseRace)
                     {
                         if (staticClass.star_E_EL < star)
                         {
@@ -1589,35 +1590,35 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             switch (Controller_StaticValues.currentClass)
             {
-                case 1:
+                case Controller_StaticValues.CLASS_A:
                     if (staticClass.star_A_ENDU < star)
                     {
                         staticClass.star_A_ENDU = star;
                         PlayerPrefs.SetInt("star_A_ENDU", star);
                     }
                     break;
-                case 2:
+                case Controller_StaticValues.CLASS_B:
                     if (staticClass.star_B_ENDU < star)
                     {
                         staticClass.star_B_ENDU = star;
                         PlayerPrefs.SetInt("star_B_ENDU", star);
                     }
                     break;
-                case 3:
+                case Controller_StaticValues.CLASS_C:
                     if (staticClass.star_C_ENDU < star)
                     {
                         staticClass.star_C_ENDU = star;
                         PlayerPrefs.SetInt("star_C_ENDU", star);
                     }
                     break;
-                case 4:
+                case Controller_StaticValues.CLASS_D:
                     if (staticClass.star_D_ENDU < star)
                     {
                         staticClass.star_D_ENDU = star;
                         PlayerPrefs.SetInt("star_D_ENDU", star);
                     }
                     break;
-                case 5:
+                case Controller_StaticValues.CLASS_E:
                     if (staticClass.star_E_ENDU < star)
                     {
                         staticClass.star_E_ENDU = star;
@@ -1761,35 +1762,35 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             switch (Controller_StaticValues.currentClass)
             {
-                case 1:
+                case Controller_StaticValues.CLASS_A:
                     if (staticClass.star_A_KOTH < star)
                     {
                         staticClass.star_A_KOTH = star;
                         PlayerPrefs.SetInt("star_A_KOTH", star);
                     }
                     break;
-                case 2:
+                case Controller_StaticValues.CLASS_B:
                     if (staticClass.star_B_KOTH < star)
                     {
                         staticClass.star_B_KOTH = star;
                         PlayerPrefs.SetInt("star_B_KOTH", star);
                     }
                     break;
-                case 3:
+                case Controller_StaticValues.CLASS_C:
                     if (staticClass.star_C_KOTH < star)
                     {
                         staticClass.star_C_KOTH = star;
                         PlayerPrefs.SetInt("star_C_KOTH", star);
                     }
                     break;
-                case 4:
+                case Controller_StaticValues.CLASS_D:
                     if (staticClass.star_D_KOTH < star)
                     {
                         staticClass.star_D_KOTH = star;
                         PlayerPrefs.SetInt("star_D_KOTH", star);
                     }
                     break;
-                case 5:
+                case Controller_StaticValues.CLASS_E:
                     if (staticClass.star_E_KOTH < star)
                     {
                         staticClass.star_E_KOTH = star;
@@ -1907,35 +1908,35 @@ public class Controller_RaceManager2 : MonoBehaviour
         {
             switch (Controller_StaticValues.currentClass)
             {
-                case 1:
+                case Controller_StaticValues.CLASS_A:
                     if (staticClass.star_A_TT < star)
                     {
                         staticClass.star_A_TT = star;
                         PlayerPrefs.SetInt("star_A_TT", star);
                     }
                     break;
-                case 2:
+                case Controller_StaticValues.CLASS_B:
                     if (staticClass.star_B_TT < star)
                     {
                         staticClass.star_B_TT = star;
                         PlayerPrefs.SetInt("star_B_TT", star);
                     }
                     break;
-                case 3:
+                case Controller_StaticValues.CLASS_C:
                     if (staticClass.star_C_TT < star)
                     {
                         staticClass.star_C_TT = star;
                         PlayerPrefs.SetInt("star_C_TT", star);
                     }
                     break;
-                case 4:
+                case Controller_StaticValues.CLASS_D:
                     if (staticClass.star_D_TT < star)
                     {
                         staticClass.star_D_TT = star;
                         PlayerPrefs.SetInt("star_D_TT", star);
                     }
                     break;
-                case 5:
+                case Controller_StaticValues.CLASS_E:
                     if (staticClass.star_E_TT < star)
                     {
                         staticClass.star_E_TT = star;
@@ -2183,20 +2184,20 @@ public class Controller_RaceManager2 : MonoBehaviour
 
         switch (Controller_StaticValues.currentClass)
         {
-            case 1:
+            case Controller_StaticValues.CLASS_A:
 			// currentCar is 1-based, so it is shifted to a 0-based array index.
 			staticClass.healthLevel_A[Controller_StaticValues.currentCar - 1] -= 20;
                 break;
-            case 2: 
+            case Controller_StaticValues.CLASS_B: 
 				staticClass.healthLevel_B[Controller_StaticValues.currentCar - 1] -= 20;
                 break;
-            case 3:
+            case Controller_StaticValues.CLASS_C:
 				staticClass.healthLevel_C[Controller_StaticValues.currentCar - 1] -= 20;
                 break;
-			case 4:
+			case Controller_StaticValues.CLASS_D:
 				staticClass.healthLevel_D[Controller_StaticValues.currentCar - 1] -= 20;
                 break;
-			case 5:
+			case Controller_StaticValues.CLASS_E:
 				staticClass.healthLevel_E[Controller_StaticValues.currentCar - 1] -= 20;
                 break;
         }
@@ -2218,19 +2219,19 @@ public class Controller_RaceManager2 : MonoBehaviour
 
         switch (Controller_StaticValues.currentClass)
         {
-            case 1:
+            case Controller_StaticValues.CLASS_A:
 			staticClass.healthLevel_A[Controller_StaticValues.currentCar - 1] -= 5;
                 break;
-            case 2: 
+            case Controller_StaticValues.CLASS_B: 
 				staticClass.healthLevel_B[Controller_StaticValues.currentCar - 1] -= 5;
                 break;
-            case 3:
+            case Controller_StaticValues.CLASS_C:
 				staticClass.healthLevel_C[Controller_StaticValues.currentCar - 1] -= 5;
                 break;
-            case 4:
+            case Controller_StaticValues.CLASS_D:
 				staticClass.healthLevel_D[Controller_StaticValues.currentCar - 1] -= 5;
                 break;
-            case 5:
+            case Controller_StaticValues.CLASS_E:
 				staticClass.healthLevel_E[Controller_StaticValues.currentCar - 1] -= 5;
                 break;
         }
@@ -2279,19 +2280,19 @@ public class Controller_RaceManager2 : MonoBehaviour
 		}
 		switch (currClass)
 		{
-		case 1:
+		case Controller_StaticValues.CLASS_A:
 			getSpeedDeduction_Cat = "CLASS_A";
 			break;
-		case 2:
+		case Controller_StaticValues.CLASS_B:
 			getSpeedDeduction_Cat = "CLASS_B";
 			break;
-		case 3:
+		case Controller_StaticValues.CLASS_C:
 			getSpeedDeduction_Cat = "CLASS_C";
 			break;
-		case 4:
+		case Controller_StaticValues.CLASS_D:
 			getSpeedDeduction_Cat = "CLASS_D";
 			break;
-		case 5:
+		case Controller_StaticValues.CLASS_E:
 			getSpeedDeduction_Cat = "CLASS_E";
 			break;
 		}
@@ -2302,26 +2303,26 @@ public class Controller_RaceManager2 : MonoBehaviour
     {
         switch (Controller_StaticValues.currentRace)
         {
-            case 5: //1. CCP
+            case Controller_StaticValues.CaptureCheckPointRace:
                 getSpeedDeduction_Cat += "_CCP"; 
                 break;
-            case 1: //2. CR
+            case Controller_StaticValues.ClassicRace:
                 getSpeedDeduction_Cat += "_CR"; 
                 break;
-            case 2: //3. EL
+            case Controller_StaticValues.EliminationRace_LapBaseRace:
                 getSpeedDeduction_Cat += "_EL"; 
                 break;
-            case 3: //4. ET
+            case Controller_StaticValues.EliminationRace_TimeBaseRace:
                 getSpeedDeduction_Cat += "_ET"; 
                 break;
             // The TT mode, race 4, uses the suffix "_TC" in the lookup keys.
-            case 4: //5. TT
+            case Controller_StaticValues.TimeChallengeRace:
                 getSpeedDeduction_Cat += "_TC"; 
                 break;
-            case 6: //6. KOTH
+            case Controller_StaticValues.KingOfTheHillRace:
                 getSpeedDeduction_Cat += "_KOTH";
                 break;
-            case 7: //7. ENDU
+            case Controller_StaticValues.EnduranceRace:
                 getSpeedDeduction_Cat += "_ENDU";
                 break;
         }
@@ -3031,7 +3032,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         }
         switch (currClass)
         {
-            case 1:
+            case Controller_StaticValues.CLASS_A:
                 if (currVehicle == 1)
                 {
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_0"), Vector3.zero, Quaternion.identity) as GameObject;
@@ -3041,7 +3042,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_0"), Vector3.zero, Quaternion.identity) as GameObject;
                 }
                 break;
-            case 2:
+            case Controller_StaticValues.CLASS_B:
                 if (currVehicle == 1)
                 {
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_1"), Vector3.zero, Quaternion.identity) as GameObject;
@@ -3051,7 +3052,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_7"), Vector3.zero, Quaternion.identity) as GameObject;
                 }
                 break;
-            case 3:
+            case Controller_StaticValues.CLASS_C:
                 if (currVehicle == 1)
                 {
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_2"), Vector3.zero, Quaternion.identity) as GameObject;
@@ -3061,7 +3062,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_3"), Vector3.zero, Quaternion.identity) as GameObject;
                 }
                 break;
-            case 4:
+            case Controller_StaticValues.CLASS_D:
                 if (currVehicle == 1)
                 {
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_4"), Vector3.zero, Quaternion.identity) as GameObject;
@@ -3071,7 +3072,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_6"), Vector3.zero, Quaternion.identity) as GameObject;
                 }
                 break;
-            case 5:
+            case Controller_StaticValues.CLASS_E:
                 if (currVehicle == 1)
                 {
                     playerCar_gameObject = Instantiate(Resources.Load("Prefabs/SportCoupe_XX_New_8"), Vector3.zero, Quaternion.identity) as GameObject;

@@ -78,7 +78,7 @@ public int mapOffSetX;
 	
 	public virtual void OnGUI()
 	{
-		if(Controller_StaticValues.currentGameState == 1)
+		if(Controller_StaticValues.currentGameState == Controller_StaticValues.GAME_PLAY)
 		{
 		// Rects below are relative to this group and clipped to it.
 		GUI.BeginGroup(new Rect(mapOffSetX, mapOffSetY, mapWidth, mapHeight), miniMap);
