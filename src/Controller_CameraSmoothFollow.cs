@@ -24,10 +24,10 @@ public class Controller_CameraSmoothFollow : MonoBehaviour {
 		var currentRotationAngle = transform.eulerAngles.y;
 		var currentHeight = transform.position.y;
 		
-		currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, 1*1);
+		currentRotationAngle = Mathf.LerpAngle (currentRotationAngle, wantedRotationAngle, 1);
 		currentRotationAngle = wantedRotationAngle;
 	
-		currentHeight = Mathf.Lerp (currentHeight, wantedHeight, 1*1);
+		currentHeight = Mathf.Lerp (currentHeight, wantedHeight, 1);
 		currentHeight = wantedHeight;
 
 		// Convert the angle into a rotation

@@ -13,19 +13,19 @@ public class Controller_CarPicChanger : MonoBehaviour {
 		int chance = Random.Range (1, 6);
 		switch (chance) {
 						case 1:
-				((UI2DSprite)transform.GetComponent (typeof(UI2DSprite))).sprite2D = one;
+				transform.GetComponent<UI2DSprite>().sprite2D = one;
 							break;
 						case 2:
-				((UI2DSprite)transform.GetComponent (typeof(UI2DSprite))).sprite2D = two;
+				transform.GetComponent<UI2DSprite>().sprite2D = two;
 							break;
 						case 3:
-				((UI2DSprite)transform.GetComponent (typeof(UI2DSprite))).sprite2D = three;
+				transform.GetComponent<UI2DSprite>().sprite2D = three;
 							break;
 						case 4:
-				((UI2DSprite)transform.GetComponent (typeof(UI2DSprite))).sprite2D = four;
+				transform.GetComponent<UI2DSprite>().sprite2D = four;
 							break;
 						case 5:
-				((UI2DSprite)transform.GetComponent (typeof(UI2DSprite))).sprite2D = five;
+				transform.GetComponent<UI2DSprite>().sprite2D = five;
 							break;
 				}
 	}

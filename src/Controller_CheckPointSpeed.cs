@@ -42,8 +42,6 @@ public class Controller_CheckPointSpeed : MonoBehaviour {
 			// outside this method sees it.
 			if (transform.name == "11")		
 				inputChkPointName = 10;
-			if (transform.name == "11")		
-				inputChkPointName = 10;
 			if (transform.name == "12")
 				inputChkPointName = 12;
 			if (transform.name == "13")

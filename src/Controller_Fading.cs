@@ -177,7 +177,7 @@ public class Controller_Fading : MonoBehaviour {
 		GameObject raceMngr = GameObject.Find ("Controller_RaceManager2");
 		// Scenes without a race manager skip the start-camera animation.
 		if (raceMngr) {
-			GameObject.Find ("Controller_RaceManager2").transform.GetComponent<Controller_RaceManager2>().StartCam_Anim ();
+			raceMngr.GetComponent<Controller_RaceManager2>().StartCam_Anim ();
 		}
 	}
 }

@@ -66,7 +66,7 @@ public class Controller_LapCounter : MonoBehaviour {
 				
 				// Until checkpoint 1 is crossed, every other checkpoint is ignored.
 				if (checkPoint_ComingFrom == 0) {
-					if (obj.transform.name != (1).ToString ()) {
+					if (obj.transform.name != "1") {
 						return;
 					}	
 				}
@@ -140,11 +140,10 @@ public class Controller_LapCounter : MonoBehaviour {
 		if (distance_From > 1)
 			distance_From = 1;
 		
-		float x = checkPoint_Covered;
-		// With 10 checkpoints, having passed 3 and with 0.4 remaining, y = (3 + 0.6) / 10 = 0.36
-		// and the score after 2 laps is 2.36.
-		float y = Mathf.Clamp01 ((x + 1 - distance_From)/ Controller_StaticValues.current_TotalCheckPoint);
-		score = (float) laps + y;	
+		// With 10 checkpoints, having passed 3 and with 0.4 remaining, lapShare = (3 + 0.6) / 10 =
+		// 0.36 and the score after 2 laps is 2.36.
+		float lapShare = Mathf.Clamp01 ((checkPoint_Covered + 1 - distance_From)/ Controller_StaticValues.current_TotalCheckPoint);
+		score = laps + lapShare;	
 		
 		if (laps >= Controller_StaticValues.currentRoundLaps && canCheck_Laplimit) {
 			canCheck_Laplimit = false;

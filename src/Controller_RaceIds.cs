@@ -27,8 +27,7 @@ public class Controller_RaceIds : MonoBehaviour {
 	public void ShowName(){
 		// Example: class 1, car 2, engine level 3, race 1 gives "A_CAR_2_ENG_3_CCP"; an unknown
 		// value adds an empty piece.
-		string text = CurrentClass() + CurrentCar() + CurrentEngine() + currentRace();
-		Controller_StaticValues.currentRace_ID = text;
+		Controller_StaticValues.currentRace_ID = CurrentClass() + CurrentCar() + CurrentEngine() + currentRace();
 	}
 	
 	public string CurrentClass(){

@@ -62,7 +62,7 @@ public class Controller_RaceManager : MonoBehaviour {
 		totalLaps.text = "" + Controller_StaticValues.currentRoundLaps;
 		
 		// Speedometer update 
-		float percentage = (float)((float)Controller_StaticValues.currentSpeed/(float)(Controller_StaticValues.currentTopSpeed * 3.6));
+		float percentage = Controller_StaticValues.currentSpeed/(float)(Controller_StaticValues.currentTopSpeed * 3.6);
 		speedMeter_Left.fillAmount = percentage;
 		speedMeter_Right.fillAmount = percentage;
 		
@@ -272,7 +272,7 @@ public class Controller_RaceManager : MonoBehaviour {
 			// Rewards are split by finishing place: 1000 round money gives 1000 for 1st, 500 for
 			// 2nd, 333 for 3rd with integer division.
 			targetMoney = Controller_StaticValues.currentMoney + (Controller_StaticValues.currentRoundMoney / playerCar_LapCounter.currentPosition);
-			targetExp = (int)Controller_StaticValues.currentExperience + (int)(Controller_StaticValues.currentRoundExp / playerCar_LapCounter.currentPosition);
+			targetExp = (int)Controller_StaticValues.currentExperience + Controller_StaticValues.currentRoundExp / playerCar_LapCounter.currentPosition;
 			
 			NGUITools.SetActive(inGameMenu, false);
 			gameCompleteMenu.animation.Play("PauseMenu_GoIn");
@@ -551,7 +551,7 @@ public class Controller_RaceManager : MonoBehaviour {
 	public void MakeAnim_Exp(){
 		// Steps at 500 per second; the integer cast truncates, so each tick must move at least one
 		// point or the count stalls.
-		Controller_StaticValues.currentExperience = (int)Mathf.MoveTowards((float)Controller_StaticValues.currentExperience, (float)targetExp, 500*Time.deltaTime);
+		Controller_StaticValues.currentExperience = (int)Mathf.MoveTowards(Controller_StaticValues.currentExperience, targetExp, 500*Time.deltaTime);
 		// The value is saved only once it equals the target, then the money count starts.
 		if(Controller_StaticValues.currentExperience == targetExp){
 			GameObject.Find("Controller_StaticValues").transform.GetComponent<Controller_StaticValues>().CurrentExperience_SetPrefab();
@@ -561,7 +561,7 @@ public class Controller_RaceManager : MonoBehaviour {
 	}
 	
 	public void MakeAnim_Money(){
-		Controller_StaticValues.currentMoney = (int)Mathf.MoveTowards((float)Controller_StaticValues.currentMoney, (float)targetMoney,500 * Time.deltaTime);
+		Controller_StaticValues.currentMoney = (int)Mathf.MoveTowards(Controller_StaticValues.currentMoney, targetMoney,500 * Time.deltaTime);
 		if(Controller_StaticValues.currentMoney == targetMoney){
 			GameObject.Find("Controller_StaticValues").transform.GetComponent<Controller_StaticValues>().CurrentMoney_SetPrefab();
 			CancelInvoke("MakeAnim_Money");

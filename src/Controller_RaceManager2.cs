@@ -268,7 +268,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             if (k + 1 != playerCarId)
             {
                 opponentCars_gameObject[k] = Instantiate(rival, Vector3.zero, Quaternion.identity) as GameObject;
-                opponentCars_gameObject[k].gameObject.transform.name = "RivalCar";
+                opponentCars_gameObject[k].transform.name = "RivalCar";
                 opponentCars_gameObject[k].transform.position = carInitialPositions[i+1].position;
                 opponentCars_gameObject[k].transform.rotation = carInitialPositions[i + 1].rotation;
 
@@ -986,7 +986,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             message.transform.GetComponent<UILabel>().text = "You Lose.";
             message_CCP.transform.GetComponent<UILabel>().text = "Maximum Speed is  : " + race_CCP_MaxAvrSpeed.ToString() + "mph" + tryingdText;
             NGUITools.SetActive(trophy, true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }
         else
         {
@@ -998,7 +998,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             message.transform.GetComponent<UILabel>().text = "You Win.";
             message_CCP.transform.GetComponent<UILabel>().text = "Maximum Speed is : " + race_CCP_MaxAvrSpeed.ToString() + "mph" + tryingdText;
             NGUITools.SetActive(trophy, true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = goldTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
         }
 
         // Career stars are only ever raised, never lowered. The in-memory value and its
@@ -1182,7 +1182,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text="You Lose.";
             NGUITools.SetActive(trophy,true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }
         else
         {
@@ -1191,21 +1191,21 @@ public class Controller_RaceManager2 : MonoBehaviour
             switch (playerCarResId)
             {
                 case 1:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = goldTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
                     targetXp = Controller_StaticValues.currentXP + 700;
                     targetReward = (int)(Controller_StaticValues.currentMoney_Dollar + Controller_StaticValues.Race_CR_Reward);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "1st";
                     break;
                 case 2:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = silverTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = silverTrophy;
                     targetXp = Controller_StaticValues.currentXP + 500;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_CR_Reward / 2);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "2nd";
                     break;
                 case 3:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
                     targetXp = Controller_StaticValues.currentXP + 300;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_CR_Reward / 3);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1213,7 +1213,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     break;
                 default:
 
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
                     targetXp = Controller_StaticValues.currentXP + 100;
                     // Outside the top three, the cash reward is Race_CR_Reward divided by
                     // (position + 1). For example, 4th with a reward of 1000 gets 200.
@@ -1315,8 +1315,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         // The rank table stays hidden for the elimination modes, since no times are shown.
         LevelWin++;
 
-        int playerCarResId = -1;
-        playerCarResId = playerCar_LapCounter.currentPosition;
+        int playerCarResId = playerCar_LapCounter.currentPosition;
 
         int starRatioGold = 1;
         switch (playerCarResId)
@@ -1346,7 +1345,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             message.transform.GetComponent<UILabel>().text = "You Lose.";
             message_ELT.transform.GetComponent<UILabel>().text = tryingdText;
             NGUITools.SetActive(trophy, true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }
         else
         {
@@ -1355,7 +1354,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             switch (playerCarResId)
             {
                 case 1:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = goldTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
                     targetXp = Controller_StaticValues.currentXP + 700;
                     targetReward = (int)(Controller_StaticValues.currentMoney_Dollar + Controller_StaticValues.Race_EL_Reward);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1363,7 +1362,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     message_ELT.transform.GetComponent<UILabel>().text = "Congratulation. You Cleared the Challenge";
                     break;
                 case 2:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = silverTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = silverTrophy;
                     targetXp = Controller_StaticValues.currentXP + 500;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_EL_Reward / 2);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1371,7 +1370,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     message_ELT.transform.GetComponent<UILabel>().text = "You can perform better to get to the top.";
                     break;
                 case 3:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
                     targetXp = Controller_StaticValues.currentXP + 300;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_EL_Reward / 3);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1379,7 +1378,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     message_ELT.transform.GetComponent<UILabel>().text = "You can perform better to get to the top.";
                     break;
                 default:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
                     targetXp = Controller_StaticValues.currentXP + 100;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_EL_Reward / (playerCarResId+1));
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1650,7 +1649,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text = "You Lose.";
             NGUITools.SetActive(trophy, true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }
         else
         {
@@ -1659,28 +1658,28 @@ public class Controller_RaceManager2 : MonoBehaviour
             switch (playerCarResId)
             {
                 case 1:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = goldTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
                     targetXp = Controller_StaticValues.currentXP + 700;
                     targetReward = (int)(Controller_StaticValues.currentMoney_Dollar + Controller_StaticValues.Race_ENDU_Reward);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "1st";
                     break;
                 case 2:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = silverTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = silverTrophy;
                     targetXp = Controller_StaticValues.currentXP + 500;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_ENDU_Reward / 2);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "2nd";
                     break;
                 case 3:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
                     targetXp = Controller_StaticValues.currentXP + 300;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_ENDU_Reward / 3);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "3rd";
                     break;
                 default:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
                     targetXp = Controller_StaticValues.currentXP + 100;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_ENDU_Reward / (playerCarResId+1));
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1716,8 +1715,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         LevelWin++;
         float[] otherCarTime = new float[] { -1, -1, -1, -1, -1 };
         string[] otherCarName = new string[] { "Feurian", "Hitman", "Robert", "Fasci", "Wildy" };
-        int playerCarResId = -1;
-        playerCarResId = (int)playerCar_LapCounter.koth_Position;
+        int playerCarResId = (int)playerCar_LapCounter.koth_Position;
         // KOTH lists the first five entries of the koth_Score order with their time values,
         // converted from seconds to minutes.
         for (int i = 0; i < 5; i++)
@@ -1822,7 +1820,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text = "You Lose.";
             NGUITools.SetActive(trophy, true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }
         else
         {
@@ -1831,28 +1829,28 @@ public class Controller_RaceManager2 : MonoBehaviour
             switch (playerCarResId)
             {
                 case 1:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = goldTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
                     targetXp = Controller_StaticValues.currentXP + 700;
                     targetReward = (int)(Controller_StaticValues.currentMoney_Dollar + Controller_StaticValues.Race_KOTH_Reward);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "1st";
                     break;
                 case 2:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = silverTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = silverTrophy;
                     targetXp = Controller_StaticValues.currentXP + 500;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_KOTH_Reward / 2);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "2nd";
                     break;
                 case 3:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
                     targetXp = Controller_StaticValues.currentXP + 300;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_KOTH_Reward / 3);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
                     message.transform.GetComponent<UILabel>().text = "3rd";
                     break;
                 default:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
                     targetXp = Controller_StaticValues.currentXP + 100;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_KOTH_Reward / (playerCarResId + 1));
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1887,8 +1885,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         NGUITools.SetActive(rankFormat, false);
         LevelWin++;
 
-         int playerCarResId = -1;
-        playerCarResId = playerCar_LapCounter.currentPosition;
+        int playerCarResId = playerCar_LapCounter.currentPosition;
         int star = 0;
         // TT stars come from time left: more than 30 s gives 3, more than 20 s gives 2, otherwise
         // 1.
@@ -1967,7 +1964,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text = "You Lose.";
             NGUITools.SetActive(trophy, true);
-            trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+            trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
             message_TT.transform.GetComponent<UILabel>().text = "Get Better Grip on your car and \n Try Again to perform better";
         }
         else
@@ -1977,7 +1974,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             switch (playerCarResId)
             {
                 case 1:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = goldTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
                     targetXp = Controller_StaticValues.currentXP + 700;
                     targetReward = (int)(Controller_StaticValues.currentMoney_Dollar + Controller_StaticValues.Race_TT_Reward);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1985,7 +1982,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     message_TT.transform.GetComponent<UILabel>().text = "You drive exceptionally Good. \n Congratulations";
                     break;
                 case 2:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = silverTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = silverTrophy;
                     targetXp = Controller_StaticValues.currentXP + 500;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_TT_Reward / 2);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -1993,7 +1990,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     message_TT.transform.GetComponent<UILabel>().text = "You drive Good. \n Get Better Grip On Car";
                     break;
                 case 3:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = bronzeTrophy;
                     targetXp = Controller_StaticValues.currentXP + 300;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_TT_Reward / 3);
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
@@ -2001,7 +1998,7 @@ public class Controller_RaceManager2 : MonoBehaviour
                     message_TT.transform.GetComponent<UILabel>().text = "You drive Good. \n Get Better Grip On Car";
                     break;
                 default:
-                    trophy.transform.Find("Trophy").transform.GetComponent<UI2DSprite>().sprite2D = noTrophy;
+                    trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
                     targetXp = Controller_StaticValues.currentXP + 100;
                     targetReward = Controller_StaticValues.currentMoney_Dollar + (int)(Controller_StaticValues.Race_TT_Reward / (playerCarResId + 1));
                     targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;

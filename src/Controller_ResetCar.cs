@@ -19,10 +19,8 @@ public class Controller_ResetCar : MonoBehaviour {
 			reset_point_Number =1;
 		}
 
-		Vector3 temp_v = Controller_PathPoints.node [reset_point_Number-1].transform.position;
-		temp_v = new Vector3 (temp_v.x, temp_v.y, temp_v.z);
-		transform.position = temp_v;
-		transform.rotation = Controller_PathPoints.node [reset_point_Number-1].transform.rotation;
+		transform.position = Controller_PathPoints.node [reset_point_Number-1].position;
+		transform.rotation = Controller_PathPoints.node [reset_point_Number-1].rotation;
 		}
 	}
 }

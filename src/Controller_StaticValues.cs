@@ -3289,7 +3289,7 @@ public class Controller_StaticValues : MonoBehaviour {
 
 			// The divisor is a float literal, so the result keeps its fraction instead of
 			// truncating. For example, 42 stars gives 0.4 and 105 stars gives 1.0.
-			levelPlayer =  (float)(totalStars/105f);
+			levelPlayer =  totalStars/105f;
 
 			// Saves the updated flags right away, so unlocks survive even if no other save
 			// happens.

@@ -83,11 +83,11 @@ public int mapOffSetX;
 		// Rects below are relative to this group and clipped to it.
 		GUI.BeginGroup(new Rect(mapOffSetX, mapOffSetY, mapWidth, mapHeight), miniMap);
 		
-		for(int i = 0; i < (Controller_StaticValues.allCars).Length; i++)
+		for(int i = 0; i < Controller_StaticValues.allCars.Length; i++)
 		{
 			Transform carTrans = Controller_StaticValues.allCars[i];
-			float playerPosX = GetMapPos(carTrans.transform.position.x, mapWidth, sceneWidth);
-			float playerPosZ = GetMapPos(carTrans.transform.position.z, mapHeight, sceneHeight);
+			float playerPosX = GetMapPos(carTrans.position.x, mapWidth, sceneWidth);
+			float playerPosZ = GetMapPos(carTrans.position.z, mapHeight, sceneHeight);
 			
 			float playerIconPostitionX = playerPosX - iconHalfSize;
 			// GUI y grows downward, so z is negated and shifted by mapHeight to put world z 0 at
@@ -105,8 +105,8 @@ public int mapOffSetX;
 		for(int i = 0; i < Controller_StaticValues.allCars.Length; i++)
 		{
 			Transform carTrans = Controller_StaticValues.allCars[i];
-			float playerPosX = GetMapPos(carTrans.transform.position.x, mapWidth, sceneWidth);
-			float playerPosZ = GetMapPos(carTrans.transform.position.z, mapHeight, sceneHeight);
+			float playerPosX = GetMapPos(carTrans.position.x, mapWidth, sceneWidth);
+			float playerPosZ = GetMapPos(carTrans.position.z, mapHeight, sceneHeight);
 			
 			float playerIconPostitionX = playerPosX - iconHalfSize;
 			float playerIconPositionZ = (playerPosZ * -1) - iconHalfSize + mapHeight;
@@ -118,8 +118,8 @@ public int mapOffSetX;
 		for(int i = 0; i < Controller_StaticValues.allCars.Length; i++)
 		{
 			Transform carTrans = Controller_StaticValues.allCars[i];
-			float playerPosX = GetMapPos(carTrans.transform.position.x, mapWidth, sceneWidth);
-			float playerPosZ = GetMapPos(carTrans.transform.position.z, mapHeight, sceneHeight);
+			float playerPosX = GetMapPos(carTrans.position.x, mapWidth, sceneWidth);
+			float playerPosZ = GetMapPos(carTrans.position.z, mapHeight, sceneHeight);
 			
 			float playerIconPostitionX = playerPosX - iconHalfSize;
 			float playerIconPositionZ = (playerPosZ * -1) - iconHalfSize + mapHeight;

@@ -172,7 +172,7 @@ public class RivalCarAI : MonoBehaviour {
 									targetNode = 1;
 							}
 			// Every node's parent must carry a Controller_NodeSpeed, or this lookup throws.
-			targetNode_Speed=Controller_PathPoints.node[targetNode].parent.transform.GetComponent<Controller_NodeSpeed>().targetSpeed;
+			targetNode_Speed=Controller_PathPoints.node[targetNode].parent.GetComponent<Controller_NodeSpeed>().targetSpeed;
 			
 					}
 		
@@ -233,8 +233,6 @@ public class RivalCarAI : MonoBehaviour {
 		{
 						if(currentSpeed>50)
 						{
-			float value=Mathf.Abs(steer);
-			
 			motorWheel_1.brakeTorque=maxBrakeTorque;
 			motorWheel_2.brakeTorque=maxBrakeTorque;
 			motorWheel_1.motorTorque=0;
@@ -255,7 +253,6 @@ public class RivalCarAI : MonoBehaviour {
 		{
 			if(currentSpeed < maxSpeed)
 			{
-				float driveSpeed = 1-Mathf.Abs (steer);
 				if(currentSpeed<targetNode_Speed)
 				{
 					motorWheel_1.motorTorque=maxMotorTorque;
@@ -289,7 +286,6 @@ public class RivalCarAI : MonoBehaviour {
 	{
 		if(currentSpeed < maxSpeed && currentSpeed<targetNode_Speed)
 		{
-			float driveSpeed = 1-Mathf.Abs (steer);
 			if(launch>0)
 			{
 				motorWheel_1.motorTorque=maxMotorTorque/2;
@@ -495,17 +491,12 @@ public class RivalCarAI : MonoBehaviour {
 	void DetectObstacles2()
 	{
 		isAvoidSteer=false;
-		bool forwardBlock=false;
-
-		bool forwardSideLeft1,forwardSideRight1,forwardSideLeft2,forwardSideRight2;
-		forwardSideLeft1=forwardSideRight1=forwardSideLeft2=forwardSideRight2=false;
 		Vector3 rayPosition = transform.forward*forwardDistance+relativePosition.position;
 		RaycastHit hit;
 		if (Physics.Raycast (rayPosition, transform.forward, out hit, forwardRayLength, -4353))
 		{
 			Debug.DrawRay(rayPosition,transform.forward*forwardRayLength,Color.green);
 			isAvoidSteer=true;
-			forwardBlock=true;
 		}
 		
 		Vector3 leftSideRayPosition=-transform.right*sideWaysDistance+relativePosition.position;
@@ -534,7 +525,6 @@ public class RivalCarAI : MonoBehaviour {
 
 			avoidingMagnitude+=0.5f;
 			isAvoidSteer=true;
-			forwardSideLeft1=true;
 		}
 		RaycastHit hit4;
 		Vector3 forwardMins30DegreePosition=Quaternion.AngleAxis(-30,transform.up)*transform.forward;
@@ -544,7 +534,6 @@ public class RivalCarAI : MonoBehaviour {
 
 				avoidingMagnitude+=0.5f;
 				isAvoidSteer=true;
-			forwardSideLeft2=true;
 		}
 		Vector3 forwardSidePosition2=transform.forward*forwardDistance+relativePosition.position+forwardSideDistance*transform.right;
 		RaycastHit hit5;
@@ -553,7 +542,6 @@ public class RivalCarAI : MonoBehaviour {
 			Debug.DrawRay(forwardSidePosition2,transform.forward*(hit5.point-forwardSidePosition2).magnitude,Color.red);
 			avoidingMagnitude-=0.5f;
 			isAvoidSteer=true;
-			forwardSideRight1=true;
 		}
 		RaycastHit hit6;
 		Vector3 forwardPlus30DegreePosition=Quaternion.AngleAxis(30,transform.up)*transform.forward;
@@ -562,7 +550,6 @@ public class RivalCarAI : MonoBehaviour {
 			Debug.DrawRay(forwardSidePosition2,forwardPlus30DegreePosition*(hit6.point-forwardSidePosition2).magnitude,Color.green);
 				avoidingMagnitude-=0.5f;
 				isAvoidSteer=true;
-			forwardSideRight2=true;
 		}
 
 		if (isAvoidSteer) 
@@ -590,10 +577,6 @@ public class RivalCarAI : MonoBehaviour {
 		motorWheel_2.brakeTorque=2*maxBrakeTorque;
 		motorWheel_1.motorTorque=0;
 		motorWheel_2.motorTorque=0;
-		float speedFactor=transform.root.rigidbody.velocity.magnitude/100;
-		
-		float steerAngle=Mathf.Lerp(10,40,speedFactor);
-
 		steerWheel_1.steerAngle = steerSenstivity*maxSteerAngle;
 		steerWheel_2.steerAngle = steerSenstivity*maxSteerAngle;
 	}
