@@ -51,9 +51,9 @@ public class Controller_MainMenu : MonoBehaviour
 
             // Every Escape press also calls backPressed on the Android activity's static ctx; this
             // only works in an Android player.
-            using (AndroidJavaClass LessonsActivityActivityClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
+            using (AndroidJavaClass activityClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity"))
             {
-                using (AndroidJavaObject activityContext = LessonsActivityActivityClass.GetStatic<AndroidJavaObject>("ctx"))
+                using (AndroidJavaObject activityContext = activityClass.GetStatic<AndroidJavaObject>("ctx"))
                 {
                     activityContext.Call("backPressed");
                 }

@@ -11,7 +11,7 @@ public class Controller_PathGizmoScript : MonoBehaviour {
 	public static Transform[] node4;
 
 	// Use this for initialization
-	void Start2 () {
+	void FillNodes () {
 		GameObject path = GameObject.Find("Path");
 		node2 = new Transform[path.transform.childCount];
 		node3 = new Transform[path.transform.childCount];
@@ -35,14 +35,14 @@ public class Controller_PathGizmoScript : MonoBehaviour {
 	void  OnDrawGizmos (){
 		// Until the arrays exist, the else branch builds them; nothing is drawn that frame.
 		if (node2 != null && node2.Length > 0) {
-			Vector3 temp1 = node2[0].position;
+			Vector3 previousBlue = node2[0].position;
 			Gizmos.DrawWireSphere(node2[0].position, 1f);
 			
-			Vector3 temp2 = node3[0].position;
+			Vector3 previousGreen = node3[0].position;
 			Gizmos.DrawWireSphere(node3[0].position, 1f);
 			
 			
-			Vector3 temp3 = node4[0].position;
+			Vector3 previousRed = node4[0].position;
 			Gizmos.DrawWireSphere(node4[0].position, 1f);
 			
 			
@@ -51,19 +51,19 @@ public class Controller_PathGizmoScript : MonoBehaviour {
 				Gizmos.color = Color.blue;
 				// Each segment joins the previous node to the current one, so lines follow child
 				// order under "Path".
-				Gizmos.DrawLine(temp1, node2[i].position);
+				Gizmos.DrawLine(previousBlue, node2[i].position);
 				Gizmos.color = Color.green;
-				Gizmos.DrawLine(temp2, node3[i].position);
+				Gizmos.DrawLine(previousGreen, node3[i].position);
 				Gizmos.color = Color.red;
-				Gizmos.DrawLine(temp3, node4[i].position);
+				Gizmos.DrawLine(previousRed, node4[i].position);
 				
 				Gizmos.color = Color.white;
-				temp1 = node2[i].position;
-				temp2 = node3[i].position;
-				temp3 = node4[i].position;
-				Gizmos.DrawWireSphere(temp1, 1f);
-				Gizmos.DrawWireSphere(temp2, 1f);
-				Gizmos.DrawWireSphere(temp3, 1f);
+				previousBlue = node2[i].position;
+				previousGreen = node3[i].position;
+				previousRed = node4[i].position;
+				Gizmos.DrawWireSphere(previousBlue, 1f);
+				Gizmos.DrawWireSphere(previousGreen, 1f);
+				Gizmos.DrawWireSphere(previousRed, 1f);
 				
 				
 
@@ -71,7 +71,7 @@ public class Controller_PathGizmoScript : MonoBehaviour {
 		}
 		else
 		{
-			Start2();
+			FillNodes();
 		}
 	}
 }

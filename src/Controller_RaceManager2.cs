@@ -970,10 +970,10 @@ public class Controller_RaceManager2 : MonoBehaviour
                 starRatioGold = Controller_StaticValues.pos_3_Gold;
                 break;
         }
-        string tryingdText = "\n Upgrade to perform better.";
+        string retryText = "\n Upgrade to perform better.";
         if (!Controller_StaticValues.isCareer)
         {
-            tryingdText = "Try Again to clear challenge.";
+            retryText = "Try Again to clear challenge.";
         }
 
         if (isRaceLost)
@@ -984,7 +984,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             NGUITools.SetActive(rankFormat, false);
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text = "You Lose.";
-            message_CCP.transform.GetComponent<UILabel>().text = "Maximum Speed is  : " + race_CCP_MaxAvrSpeed.ToString() + "mph" + tryingdText;
+            message_CCP.transform.GetComponent<UILabel>().text = "Maximum Speed is  : " + race_CCP_MaxAvrSpeed.ToString() + "mph" + retryText;
             NGUITools.SetActive(trophy, true);
             trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }
@@ -996,7 +996,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             NGUITools.SetActive(rankFormat, false);
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text = "You Win.";
-            message_CCP.transform.GetComponent<UILabel>().text = "Maximum Speed is : " + race_CCP_MaxAvrSpeed.ToString() + "mph" + tryingdText;
+            message_CCP.transform.GetComponent<UILabel>().text = "Maximum Speed is : " + race_CCP_MaxAvrSpeed.ToString() + "mph" + retryText;
             NGUITools.SetActive(trophy, true);
             trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = goldTrophy;
         }
@@ -1330,10 +1330,10 @@ public class Controller_RaceManager2 : MonoBehaviour
                 starRatioGold = Controller_StaticValues.pos_3_Gold;
                 break;
         }
-       string tryingdText = "\n Upgrade to perform better.";
+       string retryText = "\n Upgrade to perform better.";
         if (!Controller_StaticValues.isCareer)
         {
-            tryingdText = "Try Again to clear challenge.";
+            retryText = "Try Again to clear challenge.";
         }
 
         if (isRaceLost)
@@ -1343,7 +1343,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             targetGold = Controller_StaticValues.currentGold_Bricks + starRatioGold;
             NGUITools.SetActive(message, true);
             message.transform.GetComponent<UILabel>().text = "You Lose.";
-            message_ELT.transform.GetComponent<UILabel>().text = tryingdText;
+            message_ELT.transform.GetComponent<UILabel>().text = retryText;
             NGUITools.SetActive(trophy, true);
             trophy.transform.Find("Trophy").GetComponent<UI2DSprite>().sprite2D = noTrophy;
         }

@@ -22,7 +22,7 @@ public class gamelogic_engine : MonoBehaviour {
 
   
     private bool static_sticky = false;
-    private int temp;
+    private int swipeFrame;
     public static bool is_active_menu, is_show_prompt;
     public Texture txt_bg, txt_back,txt_exit, _txt_rateus,txt_exit_text, more_games, download_games, games,game_bg;
     private string _interstitialAdUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID";
@@ -54,26 +54,27 @@ public class gamelogic_engine : MonoBehaviour {
     }
 
     /// <summary>
-    /// Cycles the more-games texture per frame. After the first pass temp runs 1 to 51: frames 1–29
-    /// show download_games and 30–51 show more_games. The timing depends on frame rate.
+    /// Cycles the more-games texture per frame. After the first pass swipeFrame runs 1 to 51:
+    /// frames 1–29 show download_games and 30–51 show more_games. The timing depends on frame
+    /// rate.
     /// </summary>
     void SwipeTexture()
     {
         if (is_show_prompt)
         {
-            if (temp >= 30)
+            if (swipeFrame >= 30)
             {
                 games = more_games;
             }
-            else if (temp < 30)
+            else if (swipeFrame < 30)
             {
                 games = download_games;
             }
-            if (temp > 50)
+            if (swipeFrame > 50)
             {
-                temp = 0;
+                swipeFrame = 0;
             }
-            temp++;
+            swipeFrame++;
         }
     }
     void OnGUI()

@@ -10,8 +10,8 @@ public class temp_2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // Car-to-Des distance as a fraction of source-to-Des: 0 at Des.
-        float temp8 = (car.position - Des.position).magnitude / (Des.position - source.position).magnitude;
-        Debug.Log(temp8);
+        float remainingShare = (car.position - Des.position).magnitude / (Des.position - source.position).magnitude;
+        Debug.Log(remainingShare);
 
     }
 }
