@@ -24,11 +24,11 @@ public class AdCoVideoAdCalling : MonoBehaviour {
         if (AdEngine._instance.startappReward)
         {
             AdEngine._instance.startappReward = false;
-            RewardRecieved();
+            RewardReceived();
         }
 	}
 
-	private void RewardRecieved()
+	private void RewardReceived()
 	{
 
 		// reward_type is static, so it must be set before the ad plays.

@@ -11,6 +11,6 @@ public class Controller_BlackBar : MonoBehaviour {
 	
 	void FixedUpdate () {
 		// Refreshes every physics step so changes to the shared value appear.
-		label.text = Controller_StaticValues.ckassName;
+		label.text = Controller_StaticValues.className;
 	}
 }

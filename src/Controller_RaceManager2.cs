@@ -2262,7 +2262,7 @@ public class Controller_RaceManager2 : MonoBehaviour
 	/// <summary>
 	/// Builds a key of the form CLASS_&lt;A–E&gt;_&lt;mode&gt;_&lt;engine level&gt;, for example
 	/// "CLASS_B_TC_3", and looks up the rival speed reduction. Career uses currentClass; quick race
-	/// uses cureentClass_QuickRace.
+	/// uses currentClass_QuickRace.
 	/// </summary>
 	public void GetSpeedDeduction()
 	{
@@ -2273,7 +2273,7 @@ public class Controller_RaceManager2 : MonoBehaviour
 		}
 		else
 		{
-            currClass = Controller_StaticValues.cureentClass_QuickRace;
+            currClass = Controller_StaticValues.currentClass_QuickRace;
 		}
 		switch (currClass)
 		{
@@ -3025,7 +3025,7 @@ public class Controller_RaceManager2 : MonoBehaviour
         else
         {
             currVehicle = Controller_StaticValues.currentCar_QuickRace;
-            currClass = Controller_StaticValues.cureentClass_QuickRace;
+            currClass = Controller_StaticValues.currentClass_QuickRace;
         }
         switch (currClass)
         {

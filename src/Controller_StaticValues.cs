@@ -20,7 +20,7 @@ public class Controller_StaticValues : MonoBehaviour {
 	/// <summary>
 	/// The name of the class on show, which Controller_BlackBar copies into its label.
 	/// </summary>
-	public static string ckassName = string.Empty;
+	public static string className = string.Empty;
 
 	public const byte GAME_PLAY				 = 1;
 	public const byte GAME_PAUSE			 = 2;
@@ -146,8 +146,8 @@ public class Controller_StaticValues : MonoBehaviour {
 	public const byte CLASS_D		= 4;
 	public const byte CLASS_E		= 5;
 
-	public static int cureentClass_QuickRace;
-	public static int cureentClass_QuickRaceFee;
+	public static int currentClass_QuickRace;
+	public static int currentClass_QuickRaceFee;
 
 	/// <summary>
 	/// Each gold-brick price table has this many slots, indexed 0 to 3. The price setters write
@@ -165,10 +165,10 @@ public class Controller_StaticValues : MonoBehaviour {
 	/// E. Some price and limit tables also use them as plain numbers, so changing a threshold
 	/// changes those values too.
 	/// </summary>
-	public const int TorphieReq_ForClassB = 14;
-	public const int TorphieReq_ForClassC = 28;
-	public const int TorphieReq_ForClassD = 42;
-	public const int TorphieReq_ForClassE = 56;
+	public const int TrophyReq_ForClassB = 14;
+	public const int TrophyReq_ForClassC = 28;
+	public const int TrophyReq_ForClassD = 42;
+	public const int TrophyReq_ForClassE = 56;
 	
 	/// <summary>
 	/// One flag per class, in CLASS_A to CLASS_E order but zero-based: index 0 is class A. true
@@ -446,7 +446,7 @@ public class Controller_StaticValues : MonoBehaviour {
 		SetPrefabs_RaceEventStars();
 		
 		
-		currentMoney_Dollar = Dollar_GetPreb ();
+		currentMoney_Dollar = Dollar_GetPrefab ();
 		currentXP = XP_GetPrefab ();
 		currentGold_Bricks = Gold_GetPrefabs ();
 		isSound = Sound_GetPrefab ();
@@ -815,7 +815,7 @@ public class Controller_StaticValues : MonoBehaviour {
 	/// First launch grants 10000 dollars and stores that amount, so the grant is not repeated on
 	/// later launches.
 	/// </summary>
-	int Dollar_GetPreb ()
+	int Dollar_GetPrefab ()
 	{
 		if(PlayerPrefs.HasKey("currentMoney_Dollar"))
 		{
@@ -1383,7 +1383,7 @@ public class Controller_StaticValues : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// For class B, slot 3 takes the value of TorphieReq_ForClassC, which is 28. Raising that
+	/// For class B, slot 3 takes the value of TrophyReq_ForClassC, which is 28. Raising that
 	/// threshold raises this price with it.
 	/// </summary>
 	void EngineGoldBrickPrice_B_1_GetValues ()
@@ -1391,17 +1391,17 @@ public class Controller_StaticValues : MonoBehaviour {
 		engineGoldBrickPrice_B_1 [0] = 0;
 		engineGoldBrickPrice_B_1 [1] = 11;
 		engineGoldBrickPrice_B_1 [2] = 17;
-		engineGoldBrickPrice_B_1 [3] = TorphieReq_ForClassC;
+		engineGoldBrickPrice_B_1 [3] = TrophyReq_ForClassC;
 	}
 	
 	/// <summary>
-	/// Slot 1 here takes the value of TorphieReq_ForClassB, which is 14, so it follows that
+	/// Slot 1 here takes the value of TrophyReq_ForClassB, which is 14, so it follows that
 	/// constant.
 	/// </summary>
 	void EngineGoldBrickPrice_B_2_GetValues ()
 	{
 		engineGoldBrickPrice_B_2 [0] = 0;
-		engineGoldBrickPrice_B_2 [1] = TorphieReq_ForClassB;
+		engineGoldBrickPrice_B_2 [1] = TrophyReq_ForClassB;
 		engineGoldBrickPrice_B_2 [2] = 22;
 		engineGoldBrickPrice_B_2 [3] = 37;
 	}
@@ -1459,23 +1459,23 @@ public class Controller_StaticValues : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Same layout as the engine tables. Slot 3 follows TorphieReq_ForClassC, which is 28.
+	/// Same layout as the engine tables. Slot 3 follows TrophyReq_ForClassC, which is 28.
 	/// </summary>
 	void BrakeGoldBrickPrice_B_1_GetValues ()
 	{
 		brakeGoldBrickPrice_B_1 [0] = 0;
 		brakeGoldBrickPrice_B_1 [1] = 11;
 		brakeGoldBrickPrice_B_1 [2] = 17;
-		brakeGoldBrickPrice_B_1 [3] = TorphieReq_ForClassC;
+		brakeGoldBrickPrice_B_1 [3] = TrophyReq_ForClassC;
 	}
 	
 	/// <summary>
-	/// Slot 1 follows TorphieReq_ForClassB, which is 14.
+	/// Slot 1 follows TrophyReq_ForClassB, which is 14.
 	/// </summary>
 	void BrakeGoldBrickPrice_B_2_GetValues ()
 	{
 		brakeGoldBrickPrice_B_2 [0] = 0;
-		brakeGoldBrickPrice_B_2 [1] = TorphieReq_ForClassB;
+		brakeGoldBrickPrice_B_2 [1] = TrophyReq_ForClassB;
 		brakeGoldBrickPrice_B_2 [2] = 22;
 		brakeGoldBrickPrice_B_2 [3] = 37;
 	}
@@ -1533,23 +1533,23 @@ public class Controller_StaticValues : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Slot 3 follows TorphieReq_ForClassC, which is 28.
+	/// Slot 3 follows TrophyReq_ForClassC, which is 28.
 	/// </summary>
 	void AccGoldBrickPrice_B_1_GetValues ()
 	{
 		accGoldBrickPrice_B_1 [0] = 0;
 		accGoldBrickPrice_B_1 [1] = 11;
 		accGoldBrickPrice_B_1 [2] = 17;
-		accGoldBrickPrice_B_1 [3] = TorphieReq_ForClassC;
+		accGoldBrickPrice_B_1 [3] = TrophyReq_ForClassC;
 	}
 	
 	/// <summary>
-	/// Slot 1 follows TorphieReq_ForClassB, which is 14.
+	/// Slot 1 follows TrophyReq_ForClassB, which is 14.
 	/// </summary>
 	void AccGoldBrickPrice_B_2_GetValues ()
 	{
 		accGoldBrickPrice_B_2 [0] = 0;
-		accGoldBrickPrice_B_2 [1] = TorphieReq_ForClassB;
+		accGoldBrickPrice_B_2 [1] = TrophyReq_ForClassB;
 		accGoldBrickPrice_B_2 [2] = 22;
 		accGoldBrickPrice_B_2 [3] = 37;
 	}
@@ -1605,23 +1605,23 @@ public class Controller_StaticValues : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Slot 3 follows TorphieReq_ForClassC, which is 28.
+	/// Slot 3 follows TrophyReq_ForClassC, which is 28.
 	/// </summary>
 	void TyreGoldBrickPrice_B_1_GetValues ()
 	{
 		tyreGoldBrickPrice_B_1 [0] = 0;
 		tyreGoldBrickPrice_B_1 [1] = 11;
 		tyreGoldBrickPrice_B_1 [2] = 17;
-		tyreGoldBrickPrice_B_1 [3] = TorphieReq_ForClassC;
+		tyreGoldBrickPrice_B_1 [3] = TrophyReq_ForClassC;
 	}
 	
 	/// <summary>
-	/// Slot 1 follows TorphieReq_ForClassB, which is 14.
+	/// Slot 1 follows TrophyReq_ForClassB, which is 14.
 	/// </summary>
 	void TyreGoldBrickPrice_B_2_GetValues ()
 	{
 		tyreGoldBrickPrice_B_2 [0] = 0;
-		tyreGoldBrickPrice_B_2 [1] = TorphieReq_ForClassB;
+		tyreGoldBrickPrice_B_2 [1] = TrophyReq_ForClassB;
 		tyreGoldBrickPrice_B_2 [2] = 22;
 		tyreGoldBrickPrice_B_2 [3] = 37;
 	}
@@ -1868,7 +1868,7 @@ public class Controller_StaticValues : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Car 0's acceleration cap takes the value of TorphieReq_ForClassB, which is 14. Car 1's cap
+	/// Car 0's acceleration cap takes the value of TrophyReq_ForClassB, which is 14. Car 1's cap
 	/// is 15.
 	/// </summary>
 	int[] MaxAccLevel_C_GetPrefab ()
@@ -1887,7 +1887,7 @@ public class Controller_StaticValues : MonoBehaviour {
 				// This value is tied to the star threshold constant. Changing the threshold also
 				// moves this cap, but only for new saves, because an existing key is read from
 				// storage.
-				case 0: max_AccValue_C [i] = TorphieReq_ForClassB; break;
+				case 0: max_AccValue_C [i] = TrophyReq_ForClassB; break;
 				case 1: max_AccValue_C [i] = 15; break;
 				}
 			}
@@ -1939,7 +1939,7 @@ public class Controller_StaticValues : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Same rule as the acceleration cap: car 0 gets 14 from TorphieReq_ForClassB, and car 1 gets
+	/// Same rule as the acceleration cap: car 0 gets 14 from TrophyReq_ForClassB, and car 1 gets
 	/// 15.
 	/// </summary>
 	int[] MaxTyreLevel_C_GetPrefab ()
@@ -1955,7 +1955,7 @@ public class Controller_StaticValues : MonoBehaviour {
 			{
 				switch (i) 
 				{
-				case 0: max_TyreValue_C [i] = TorphieReq_ForClassB; break;
+				case 0: max_TyreValue_C [i] = TrophyReq_ForClassB; break;
 				case 1: max_TyreValue_C [i] = 15; break;
 				}
 			}
@@ -3278,13 +3278,13 @@ public class Controller_StaticValues : MonoBehaviour {
 			// Classes are only ever unlocked here, never locked again. For example, 30 stars
 			// unlocks B (14) and C (28) but not D (42), and a later lower total leaves B and C
 			// open.
-			if(totalStars >= TorphieReq_ForClassB)
+			if(totalStars >= TrophyReq_ForClassB)
 				isClassLocked[1] = false;
-			if(totalStars >= TorphieReq_ForClassC)
+			if(totalStars >= TrophyReq_ForClassC)
 				isClassLocked[2] = false;
-			if(totalStars >= TorphieReq_ForClassD)
+			if(totalStars >= TrophyReq_ForClassD)
 				isClassLocked[3] = false;
-			if(totalStars >= TorphieReq_ForClassE)
+			if(totalStars >= TrophyReq_ForClassE)
 				isClassLocked[4] = false;
 
 			// The divisor is a float literal, so the result keeps its fraction instead of

@@ -89,15 +89,15 @@ public int mapOffSetX;
 			float playerPosX = GetMapPos(carTrans.position.x, mapWidth, sceneWidth);
 			float playerPosZ = GetMapPos(carTrans.position.z, mapHeight, sceneHeight);
 			
-			float playerIconPostitionX = playerPosX - iconHalfSize;
+			float playerIconPositionX = playerPosX - iconHalfSize;
 			// GUI y grows downward, so z is negated and shifted by mapHeight to put world z 0 at
 			// the map's bottom edge. For example, z 250 with map 200 and scene 500 gives 100 minus
 			// half the icon.
 			float playerIconPositionZ = (playerPosZ * -1) - iconHalfSize + mapHeight;
 			
-			GUI.Box(new Rect(playerIconPostitionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, sourceIcon);
+			GUI.Box(new Rect(playerIconPositionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, sourceIcon);
 			if(carTrans.name == "SportCoupe_XX")
-			GUI.Box(new Rect(playerIconPostitionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, destinIcon);
+			GUI.Box(new Rect(playerIconPositionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, destinIcon);
 		}
 		
 		// Draws the marked car again after every car is drawn, so icons drawn later cannot cover
@@ -108,11 +108,11 @@ public int mapOffSetX;
 			float playerPosX = GetMapPos(carTrans.position.x, mapWidth, sceneWidth);
 			float playerPosZ = GetMapPos(carTrans.position.z, mapHeight, sceneHeight);
 			
-			float playerIconPostitionX = playerPosX - iconHalfSize;
+			float playerIconPositionX = playerPosX - iconHalfSize;
 			float playerIconPositionZ = (playerPosZ * -1) - iconHalfSize + mapHeight;
 			
 			if(carTrans.name == "SportCoupe_XX")
-			GUI.Box(new Rect(playerIconPostitionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, destinIcon);
+			GUI.Box(new Rect(playerIconPositionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, destinIcon);
 		}
 	
 		for(int i = 0; i < Controller_StaticValues.allCars.Length; i++)
@@ -121,11 +121,11 @@ public int mapOffSetX;
 			float playerPosX = GetMapPos(carTrans.position.x, mapWidth, sceneWidth);
 			float playerPosZ = GetMapPos(carTrans.position.z, mapHeight, sceneHeight);
 			
-			float playerIconPostitionX = playerPosX - iconHalfSize;
+			float playerIconPositionX = playerPosX - iconHalfSize;
 			float playerIconPositionZ = (playerPosZ * -1) - iconHalfSize + mapHeight;
 			
 			if(carTrans.name == "SportCoupe_XX")
-			GUI.Box(new Rect(playerIconPostitionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, destinIcon);
+			GUI.Box(new Rect(playerIconPositionX, playerIconPositionZ, (iconSize + x), (iconSize + x)),string.Empty, destinIcon);
 		}	
 		GUI.EndGroup();
 	}

@@ -477,7 +477,7 @@ public class RivalCarAI : MonoBehaviour {
 			if(avoidingMagnitude>1)
 			avoidingMagnitude=1;
 
-			AvoidindSteer(avoidingMagnitude);	
+			AvoidingSteer(avoidingMagnitude);	
 			avoidingMagnitude=0;
 		}
 
@@ -558,7 +558,7 @@ public class RivalCarAI : MonoBehaviour {
 			// side hit (+1) plus both left forward rays (+0.5, +0.5) sums to 2 and becomes 1.
 			if(Mathf.Abs(avoidingMagnitude) > 1)
 				avoidingMagnitude=Mathf.Sign(avoidingMagnitude)*1f;
-			AvoidindSteer(avoidingMagnitude);	
+			AvoidingSteer(avoidingMagnitude);	
 			avoidingMagnitude=0;
 				
 		} else {
@@ -568,17 +568,17 @@ public class RivalCarAI : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Brakes at twice maxBrakeTorque, cuts drive, and steers by steerSenstivity times
+	/// Brakes at twice maxBrakeTorque, cuts drive, and steers by steerSensitivity times
 	/// maxSteerAngle. A positive value turns right, away from left-side hits.
 	/// </summary>
-	void AvoidindSteer(float steerSenstivity)
+	void AvoidingSteer(float steerSensitivity)
 	{
 		motorWheel_1.brakeTorque=2*maxBrakeTorque;
 		motorWheel_2.brakeTorque=2*maxBrakeTorque;
 		motorWheel_1.motorTorque=0;
 		motorWheel_2.motorTorque=0;
-		steerWheel_1.steerAngle = steerSenstivity*maxSteerAngle;
-		steerWheel_2.steerAngle = steerSenstivity*maxSteerAngle;
+		steerWheel_1.steerAngle = steerSensitivity*maxSteerAngle;
+		steerWheel_2.steerAngle = steerSensitivity*maxSteerAngle;
 	}
 
 	/// <summary>

@@ -34,7 +34,7 @@ public static class Game
 		{
 			Controller_StaticValues.currentRace = (byte)race;
 			Controller_StaticValues.isCareer = false;
-			Controller_StaticValues.cureentClass_QuickRace = 1;
+			Controller_StaticValues.currentClass_QuickRace = 1;
 			Controller_StaticValues.currentCar_QuickRace = 1;
 			Controller_StaticValues.currentMaxEngineValue = 120;
 			Controller_StaticValues.Race_CR_LapLimit = Controller_StaticValues.Race_TT_LapLimit = Controller_StaticValues.Race_CCP_LapLimit = 1;

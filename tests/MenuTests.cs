@@ -124,7 +124,7 @@ public class MenuTests
 	public void HudPiecesShowClassLevelAndAPictureFromTheirSets()
 	{
 		Game.Start("Scene_MainMenu_2");
-		Game.Run("set Controller_StaticValues.ckassName Class C", "set Controller_StaticValues.levelPlayer 0.4", "wait 0.1");
+		Game.Run("set Controller_StaticValues.className Class C", "set Controller_StaticValues.levelPlayer 0.4", "wait 0.1");
 		Assert.Equal("Class C", Game.Text("ClassName"));
 		Assert.Equal(0.4f, Game.Get<UISlider>("LevelMeter").value);
 		Assert.Contains(Game.Get<UI2DSprite>("CarPicture").sprite2D.name, new[] { "one", "two", "three", "four", "five" });
@@ -134,7 +134,7 @@ public class MenuTests
 	[Fact]
 	public void LoadingScreenResetsProgressAndLoadsTheTrack()
 	{
-		Game.Start("Scene_MainMenu_2", () => { Controller_LoadingScreen.progress = 55; Controller_StaticValues.cureentClass_QuickRace = Controller_StaticValues.currentCar_QuickRace = 1; });
+		Game.Start("Scene_MainMenu_2", () => { Controller_LoadingScreen.progress = 55; Controller_StaticValues.currentClass_QuickRace = Controller_StaticValues.currentCar_QuickRace = 1; });
 		Game.Run("load Scene_Loading");
 		Assert.Equal(0f, Controller_LoadingScreen.progress);
 		Game.Run("wait 0.1");

@@ -36,7 +36,7 @@ public class RaceTests
 	[Fact]
 	public void SpeedDeductionKeyClassBTimeTrialLevel3Gives28()
 	{
-		Game.Race(4, () => { Controller_StaticValues.cureentClass_QuickRace = 2; Controller_StaticValues.currentEngine_Level = 3; });
+		Game.Race(4, () => { Controller_StaticValues.currentClass_QuickRace = 2; Controller_StaticValues.currentEngine_Level = 3; });
 		foreach (Transform car in Controller_StaticValues.allCars.Where(c => c.name == "RivalCar"))
 		{
 			float maxSpeed = car.GetComponent<RivalCarAI>().maxSpeed;
