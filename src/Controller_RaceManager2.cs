@@ -2312,7 +2312,7 @@ public class Controller_RaceManager2 : MonoBehaviour
             case Controller_StaticValues.EliminationRace_TimeBaseRace:
                 getSpeedDeduction_Cat += "_ET"; 
                 break;
-            // The TT mode, race 4, uses the suffix "_TC" in the lookup keys.
+            // The TT mode uses the suffix "_TC" in the lookup keys.
             case Controller_StaticValues.TimeChallengeRace:
                 getSpeedDeduction_Cat += "_TC"; 
                 break;
